@@ -4,8 +4,6 @@ using System.Windows.Forms;
 using _800RnB_Application._800RnB;
 using static _800RnB_Application._800RnB.Conversions;
 using static _800RnB_Application._800RnB.Definitions;
-using static _800RnB_Application._800RnB.ErrorHandler;
-using static _800RnB_Application._800RnB.Utilities;
 using ximc;
 
 
@@ -19,7 +17,7 @@ namespace _800RnB_Application
             try
             {
                 controller_name_t ctrlname = new controller_name_t();
-                res = API.get_controller_name(elevation_device_id, ref ctrlname);
+                res = API.get_controller_name(elevation_device_id, out ctrlname);
                 if (res != Result.ok)
                 {
                     throw new Exception("unable to update Axis name");
@@ -327,9 +325,9 @@ namespace _800RnB_Application
 
                 // Controller speed, acceleration and deceleration are converted to degree units
                 // and rounded to two decimals to match the F2 display format.
-                tbAziVelo.Text = (Math.Round(ConvertPositionerVelocityToDegPerSec((float)move_settings_device_2.Speed), 2)).ToString("F2", Invariant);
-                tbAziAcce.Text = (Math.Round(ConvertPositionerAccelerationToDegPerSec2((float)move_settings_device_2.Accel), 2)).ToString("F2", Invariant);
-                tbAziDece.Text = (Math.Round(ConvertPositionerAccelerationToDegPerSec2((float)move_settings_device_2.Decel), 2)).ToString("F2", Invariant);
+                tbAziVelo.Text = (Math.Round(ConvertPositionerVelocityToDegPerSec(move_settings_device_2.Speed), 2)).ToString("F2", Invariant);
+                tbAziAcce.Text = (Math.Round(ConvertPositionerAccelerationToDegPerSec2(move_settings_device_2.Accel), 2)).ToString("F2", Invariant);
+                tbAziDece.Text = (Math.Round(ConvertPositionerAccelerationToDegPerSec2(move_settings_device_2.Decel), 2)).ToString("F2", Invariant);
                 // The default step fields start from the step sizes currently in use on the
                 // control panel.
                 tbDefaultAziStepSize.Text = tbAzimuthStepSize.Text;
@@ -341,9 +339,9 @@ namespace _800RnB_Application
                 {
                     throw new Exception("Retrieving outer axis settings failed");
                 }
-                tbEleVelocity.Text = (Math.Round(ConvertPositionerVelocityToDegPerSec((float)move_settings_device_1.Speed), 2)).ToString("F2", Invariant);
-                tbEleAcce.Text = (Math.Round(ConvertPositionerAccelerationToDegPerSec2((float)move_settings_device_1.Accel), 2)).ToString("F2", Invariant);
-                tbEleDece.Text = (Math.Round(ConvertPositionerAccelerationToDegPerSec2((float)move_settings_device_1.Decel), 2)).ToString("F2", Invariant);
+                tbEleVelocity.Text = (Math.Round(ConvertPositionerVelocityToDegPerSec(move_settings_device_1.Speed), 2)).ToString("F2", Invariant);
+                tbEleAcce.Text = (Math.Round(ConvertPositionerAccelerationToDegPerSec2(move_settings_device_1.Accel), 2)).ToString("F2", Invariant);
+                tbEleDece.Text = (Math.Round(ConvertPositionerAccelerationToDegPerSec2(move_settings_device_1.Decel), 2)).ToString("F2", Invariant);
                 tbDefaultEleStep.Text = tbElevationStepSize.Text;
 
                 edges_settings_t border_settings_device_1 = new edges_settings_t();

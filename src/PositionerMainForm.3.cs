@@ -9,26 +9,6 @@ namespace _800RnB_Application
 {
     public partial class PositionerMainForm : Form
     {
-
-        ximc.Result res;
-        public static Int32 Position;
-        ximc.status_t status;
-        private System.Windows.Forms.TextBox tbAzimuthStepSize;
-        private System.Windows.Forms.TextBox tbElevationStepSize;
-        private System.Windows.Forms.TextBox tbEleDelta;
-        private System.Windows.Forms.TextBox tbDefaultEleStep;
-        private System.Windows.Forms.TextBox tbEleDece;
-        private System.Windows.Forms.TextBox tbEleAcce;
-        private System.Windows.Forms.TextBox tbEleVelocity;
-        private System.Windows.Forms.TextBox tbAziDelta;
-        private System.Windows.Forms.TextBox tbDefaultAziStepSize;
-        private System.Windows.Forms.TextBox tbAziDece;
-        private System.Windows.Forms.TextBox tbAziAcce;
-        private System.Windows.Forms.TextBox tbAziVelo;
-        private System.Windows.Forms.TextBox tbTxtElevationOffset;
-        private System.Windows.Forms.TextBox tbTxtAzimuthOffset;
-        private UserRoles User;
-
         #region Save Outer (Elevation) Positioner Settings
 
         /// <summary>
@@ -89,7 +69,7 @@ namespace _800RnB_Application
                 move_settings.Decel = Conversions.ConvertAccelerationDegPerSec2ToPositioner(this.tbEleDece.Text);
                 // set settings
                 res = ximc.API.set_move_settings(Definitions.elevation_device_id, ref move_settings);
-                if (res != ximc.Result.Ok)
+                if (res != ximc.Result.ok)
                 {
                     throw new Exception("Unable to set user setting");
                 }
@@ -101,7 +81,7 @@ namespace _800RnB_Application
                 // Reads the settings back so the boxes show what the controller actually accepted
                 // after unit conversion, rounded to 2 decimals.
                 res = ximc.API.get_move_settings(Definitions.elevation_device_id, ref move_settings2);
-                if (res != ximc.Result.Ok)
+                if (res != ximc.Result.ok)
                 {
                     throw new Exception("Unable to retrieve the  user setting ");
                 }
@@ -123,8 +103,8 @@ namespace _800RnB_Application
                 calb.A = 1;
 
                 ximc.get_position_calb_t position = default(ximc.get_position_calb_t);
-                res = ximc.API.get_position_calb(Definitions.elevation_device_id, ref position, ref calb);
-                if (res != ximc.Result.Ok)
+                res = ximc.API.get_position_calb(Definitions.elevation_device_id, out position, ref calb);
+                if (res != ximc.Result.ok)
                 {
                     throw new Exception("Unable to get positional settings setting ");
                 }
@@ -143,7 +123,7 @@ namespace _800RnB_Application
                 calb2.A = 1;
                 // set settings
                 res = ximc.API.set_position_calb(Definitions.elevation_device_id, ref position_calb, ref calb2);
-                if (res != ximc.Result.Ok)
+                if (res != ximc.Result.ok)
                 {
                     throw new Exception("Unable to set positional settings setting ");
                 }
@@ -159,7 +139,7 @@ namespace _800RnB_Application
                 edges_settings.LeftBorder = Conversions.ConvertLengthDegToPositioner((float)Definitions.PositionerLimits.eleNegBorder) + Conversions.ConvertLengthDegToPositioner(this.tbTxtElevationOffset.Text);
                 edges_settings.RightBorder = Conversions.ConvertLengthDegToPositioner((float)Definitions.PositionerLimits.elePosBorder) + Conversions.ConvertLengthDegToPositioner(this.tbTxtElevationOffset.Text);
                 res = ximc.API.set_edges_settings(Definitions.elevation_device_id, ref edges_settings);
-                if (res != ximc.Result.Ok)
+                if (res != ximc.Result.ok)
                 {
                     throw new Exception("Unable to set border parameters for outer axis");
                 }
@@ -243,7 +223,7 @@ namespace _800RnB_Application
                 move_settings.Decel = Conversions.ConvertAccelerationDegPerSec2ToPositioner(this.tbAziDece.Text);
                 // set settings
                 res = ximc.API.set_move_settings(Definitions.azimuth_device_id, ref move_settings);
-                if (res != ximc.Result.Ok)
+                if (res != ximc.Result.ok)
                 {
                     throw new Exception("Unable to set user setting");
                 }
@@ -254,7 +234,7 @@ namespace _800RnB_Application
                 // get settings
                 ximc.move_settings_t move_settings2 = default(ximc.move_settings_t);
                 res = ximc.API.get_move_settings(Definitions.azimuth_device_id, ref move_settings2);
-                if (res != ximc.Result.Ok)
+                if (res != ximc.Result.ok)
                 {
                     throw new Exception("Unable to retrieve user setting");
                 }
@@ -272,8 +252,8 @@ namespace _800RnB_Application
                 calb.A = 1;
 
                 ximc.get_position_calb_t position = default(ximc.get_position_calb_t);
-                res = ximc.API.get_position_calb(Definitions.azimuth_device_id, ref position, ref calb);
-                if (res != ximc.Result.Ok)
+                res = ximc.API.get_position_calb(Definitions.azimuth_device_id, out position, ref calb);
+                if (res != ximc.Result.ok)
                 {
                     throw new Exception("Unable to get positional settings setting ");
                 }
@@ -288,7 +268,7 @@ namespace _800RnB_Application
                 calb2.A = 1;
                 // set settings
                 res = ximc.API.set_position_calb(Definitions.azimuth_device_id, ref position_calb, ref calb2);
-                if (res != ximc.Result.Ok)
+                if (res != ximc.Result.ok)
                 {
                     throw new Exception("Unable to set positional settings setting ");
                 }
@@ -301,7 +281,7 @@ namespace _800RnB_Application
                 edges_settings.LeftBorder = Conversions.ConvertLengthDegToPositioner((float)Definitions.PositionerLimits.aziNegBorder) + Conversions.ConvertLengthDegToPositioner(this.tbTxtAzimuthOffset.Text);
                 edges_settings.RightBorder = Conversions.ConvertLengthDegToPositioner((float)Definitions.PositionerLimits.aziPosBorder) + Conversions.ConvertLengthDegToPositioner(this.tbTxtAzimuthOffset.Text);
                 res = ximc.API.set_edges_settings(Definitions.azimuth_device_id, ref edges_settings);
-                if (res != ximc.Result.Ok)
+                if (res != ximc.Result.ok)
                 {
                     throw new Exception("Unable to set border parameters for inner axis");
                 }
@@ -378,7 +358,7 @@ namespace _800RnB_Application
                 if (stepToMoveDown <= Definitions.PositionerLimits.ele_Maxi_Step && stepToMoveDown > 0)
                 {
                     this.res = ximc.API.get_status(Definitions.elevation_device_id, ref this.status);
-                    if (this.res != ximc.Result.Ok)
+                    if (this.res != ximc.Result.ok)
                     {
                         throw new System.Exception("Unable to update outer axis status");
                     }
@@ -386,7 +366,7 @@ namespace _800RnB_Application
                     Conversions.ConvertPositionerLengthToDeg(this.status.CurPosition);
                     int iNewPosition = this.status.CurPosition - Conversions.ConvertLengthDegToPositioner((float)stepToMoveDown);
                     this.res = ximc.API.command_move(Definitions.elevation_device_id, iNewPosition, 0);
-                    if (this.res != ximc.Result.Ok)
+                    if (this.res != ximc.Result.ok)
                     {
                         throw new System.Exception("Unable to move outer axis");
                     }
@@ -411,14 +391,14 @@ namespace _800RnB_Application
                 if (stepToMoveUp <= Definitions.PositionerLimits.ele_Maxi_Step && stepToMoveUp > 0)
                 {
                     this.res = ximc.API.get_status(Definitions.elevation_device_id, ref this.status);
-                    if (this.res != ximc.Result.Ok)
+                    if (this.res != ximc.Result.ok)
                     {
                         throw new System.Exception("Unable to update outer axis status");
                     }
                     Conversions.ConvertPositionerLengthToDeg(this.status.CurPosition);
                     int iNewPosition = this.status.CurPosition + Conversions.ConvertLengthDegToPositioner((float)stepToMoveUp);
                     this.res = ximc.API.command_move(Definitions.elevation_device_id, iNewPosition, 0);
-                    if (this.res != ximc.Result.Ok)
+                    if (this.res != ximc.Result.ok)
                     {
                         throw new System.Exception("Unable to move outer axis");
                     }
@@ -443,14 +423,14 @@ namespace _800RnB_Application
                 if (stepToMoveUp <= Definitions.PositionerLimits.azi_Maxi_Step && stepToMoveUp > 0.0)
                 {
                     this.res = ximc.API.get_status(Definitions.azimuth_device_id, ref this.status);
-                    if (this.res != ximc.Result.Ok)
+                    if (this.res != ximc.Result.ok)
                     {
                         throw new System.Exception("Unable to update inner axis status");
                     }
                     Conversions.ConvertPositionerLengthToDeg(this.status.CurPosition);
                     int iNewPosition = this.status.CurPosition + Conversions.ConvertLengthDegToPositioner((float)stepToMoveUp);
                     this.res = ximc.API.command_move(Definitions.azimuth_device_id, iNewPosition, 0);
-                    if (this.res != ximc.Result.Ok)
+                    if (this.res != ximc.Result.ok)
                     {
                         throw new System.Exception("Unable to move inner axis");
                     }
@@ -472,14 +452,14 @@ namespace _800RnB_Application
                 if (stepToMoveDown <= Definitions.PositionerLimits.azi_Maxi_Step && stepToMoveDown > 0.0)
                 {
                     this.res = ximc.API.get_status(Definitions.azimuth_device_id, ref this.status);
-                    if (this.res != ximc.Result.Ok)
+                    if (this.res != ximc.Result.ok)
                     {
                         throw new System.Exception("Unable to update inner axis status");
                     }
                     Conversions.ConvertPositionerLengthToDeg(this.status.CurPosition);
                     int iNewPosition = this.status.CurPosition - Conversions.ConvertLengthDegToPositioner((float)stepToMoveDown);
                     this.res = ximc.API.command_move(Definitions.azimuth_device_id, iNewPosition, 0);
-                    if (this.res != ximc.Result.Ok)
+                    if (this.res != ximc.Result.ok)
                     {
                         throw new System.Exception("Unable to move inner axis");
                     }
@@ -593,7 +573,7 @@ namespace _800RnB_Application
                 // settled position rather than one still changing.
                 this.WaitForPositionerStop(deviceId);
                 this.res = ximc.API.command_stop(deviceId);
-                if (this.res != ximc.Result.Ok)
+                if (this.res != ximc.Result.ok)
                 {
                     throw new Exception("Error during command to stop " + axisText + " axis");
                 }
@@ -601,7 +581,7 @@ namespace _800RnB_Application
                 // First zero: the position read later as InitalPosition is taken relative to this,
                 // so the spot the operator chose reads 0 while the delta is measured.
                 this.res = ximc.API.command_zero(deviceId);
-                if (this.res != ximc.Result.Ok)
+                if (this.res != ximc.Result.ok)
                 {
                     throw new Exception("Unable set current position to zero for " + axisText + " axis");
                 }
@@ -609,7 +589,7 @@ namespace _800RnB_Application
                 // new zero.
                 this.ResetOffset(axisSelection);
                 this.res = ximc.API.get_home_settings(deviceId, ref homeSettings);
-                if (this.res != ximc.Result.Ok)
+                if (this.res != ximc.Result.ok)
                 {
                     throw new Exception("Unable to get home settings for " + axisText + " axis");
                 }
@@ -643,12 +623,12 @@ namespace _800RnB_Application
                     homeSettings.HomeFlags |= 0x1U;
                 }
                 res = ximc.API.set_home_settings(deviceId, ref homeSettings);
-                if (res != ximc.Result.Ok)
+                if (res != ximc.Result.ok)
                 {
                     throw new Exception("Unable to set home settings for " + axisText + " axis");
                 }
                 this.res = ximc.API.get_status(deviceId, ref this.status);
-                if (this.res != ximc.Result.Ok)
+                if (this.res != ximc.Result.ok)
                 {
                     throw new Exception("Unable to get status of " + axisText + " axis");
                 }
@@ -659,7 +639,7 @@ namespace _800RnB_Application
 
                 ximc.edges_settings_t edges_settings = default(ximc.edges_settings_t);
                 this.res = ximc.API.get_edges_settings(deviceId, ref edges_settings);
-                if (res != ximc.Result.Ok)
+                if (res != ximc.Result.ok)
                 {
                     throw new Exception("Unable to get edges settings for " + axisText + " axis");
                 }
@@ -667,13 +647,13 @@ namespace _800RnB_Application
                 // side of the travel.
                 int iLeftBorder = (int)edges_settings.LeftBorder;
                 res = ximc.API.command_move(deviceId, iLeftBorder, 0);
-                if (res != ximc.Result.Ok)
+                if (res != ximc.Result.ok)
                 {
                     throw new Exception("Error during move command for " + axisText + " axis");
                 }
                 this.WaitForPositionerStop(deviceId);
                 this.res = ximc.API.command_home(deviceId);
-                if (res != ximc.Result.Ok)
+                if (res != ximc.Result.ok)
                 {
                     throw new Exception("Error during homing command for " + axisText + " axis");
                 }
@@ -685,14 +665,14 @@ namespace _800RnB_Application
                     System.Threading.Thread.Sleep(100);
                     Application.DoEvents();
                     this.res = ximc.API.get_status(deviceId, ref this.status);
-                    if (res != ximc.Result.Ok)
+                    if (res != ximc.Result.ok)
                     {
                         throw new Exception("Unable to get status of " + axisText + " axis");
                     }
                 }
                 while (this.status.MvCmdSts == 0x86);
                 this.res = ximc.API.get_status(deviceId, ref this.status);
-                if (res != ximc.Result.Ok)
+                if (res != ximc.Result.ok)
                 {
                     throw new Exception("Unable to get status of " + axisText + " axis");
                 }
@@ -707,7 +687,7 @@ namespace _800RnB_Application
                     throw new Exception("Script aborted: homing failed.");
                 }
                 this.res = ximc.API.get_status(deviceId, ref this.status);
-                if (res != ximc.Result.Ok)
+                if (res != ximc.Result.ok)
                 {
                     throw new Exception("Unable to get status of " + axisText + " axis");
                 }
@@ -721,7 +701,7 @@ namespace _800RnB_Application
                 homeSettings.FastHome = temp_FastHome;
                 homeSettings.uFastHome = temp_uFastHome;
                 this.res = ximc.API.set_home_settings(deviceId, ref homeSettings);
-                if (res != ximc.Result.Ok)
+                if (res != ximc.Result.ok)
                 {
                     throw new Exception("Unable to set home settings for " + axisText + " axis");
                 }
@@ -729,7 +709,7 @@ namespace _800RnB_Application
                 // MvCmdSts reads 0x81, and any end state other than 0x01 counts as a failed
                 // return.
                 this.res = ximc.API.command_move(deviceId, InitalPosition, InitaluPosition);
-                if (res != ximc.Result.Ok)
+                if (res != ximc.Result.ok)
                 {
                     throw new Exception("Error during move command for " + axisText + " axis");
                 }
@@ -738,14 +718,14 @@ namespace _800RnB_Application
                     System.Threading.Thread.Sleep(100);
                     Application.DoEvents();
                     this.res = ximc.API.get_status(deviceId, ref this.status);
-                    if (res != ximc.Result.Ok)
+                    if (res != ximc.Result.ok)
                     {
                         throw new Exception("Unable to get status of " + axisText + " axis");
                     }
                 }
                 while (this.status.MvCmdSts == 0x81);
                 this.res = ximc.API.get_status(deviceId, ref this.status);
-                if (res != ximc.Result.Ok)
+                if (res != ximc.Result.ok)
                 {
                     throw new Exception("Unable to get status of " + axisText + " axis");
                 }
@@ -756,7 +736,7 @@ namespace _800RnB_Application
                 // Second zero: homing and the return move can leave a small residual count, so the
                 // axis is zeroed again at the recovered spot.
                 this.res = ximc.API.command_zero(deviceId);
-                if (this.res != ximc.Result.Ok)
+                if (this.res != ximc.Result.ok)
                 {
                     throw new Exception("Unable set current position to zero for " + axisText + " axis");
                 }
@@ -765,7 +745,7 @@ namespace _800RnB_Application
                 // buttons, which do so only for Service and Admin users.
                 this.SetAxisBoundariesToOriginalLimits(axisSelection);
                 this.res = ximc.API.command_save_settings(deviceId);
-                if (this.res != ximc.Result.Ok)
+                if (this.res != ximc.Result.ok)
                 {
                     throw new Exception("Unable to save settings permanently for " + axisText + " axis");
                 }
@@ -779,7 +759,5 @@ namespace _800RnB_Application
                 this.ActivateWaitCursor(false);
             }
         }
-
-        private static CultureInfo Invariant = new CultureInfo(CultureInfo.InvariantCulture.LCID);
     }
 }

@@ -950,4 +950,18 @@ namespace _800RnB_Application
 
         #endregion
     }
+
+    static class Program
+    {
+        /// <summary>
+        /// The main entry point for the application.
+        /// </summary>
+        [STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            Application.Run(new PositionerMainForm());
+        }
+    }
 }

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using ximc;
 using System.IO;
 using _800RnB_Application._800RnB;
+using System.Text.RegularExpressions;
 using System.Threading;
 using _800RnB_Application.TCP_IP;
 
@@ -12,6 +13,20 @@ namespace _800RnB_Application
     // Positioner program Main form
     public partial class PositionerMainForm : Form
     {
+        private enum UserRoles
+        {
+            Init,
+            Service,
+            Admin,
+            Normal
+        }
+
+        private enum Axis
+        {
+            Azimuth = 1,
+            Elevation = 2
+        }
+
         private Result res;                                     //Declaration object for Result structure
         public static int Position;                             //Declaration varible for position
         private status_t status;                                //Declaration object for status_t structure
@@ -23,6 +38,8 @@ namespace _800RnB_Application
         private const int yPosPanels = 140;                     //Y position of the control panels. Has to be same for all and same as in Designer
         /// <summary>
         /// This is true only while Controller applies the joystick mode found at power-up.
+        /// While true, the joystick checkbox handler returns at once, so setting the checkbox from
+        /// code does not write control settings to the devices.
         /// </summary>
         private bool initialJoystickCheck;                      //indicates that the contoller was intially powered up in JoystickMode. Used to properly setup the UI. 
         private Panel activePanel;                              //Panel that is made visible
@@ -247,7 +264,23 @@ namespace _800RnB_Application
         private readonly string pwService = "992385";           // Passwords for different login accounts
         private readonly string pwAdmin = "894129";
         private readonly string pwInit = "894130";
+        /// <summary>
+        /// Only the Service and Admin roles make the joystick store buttons save settings to the
+        /// device.
+        /// </summary>
         private UserRoles User = UserRoles.Normal;                  //Declaration variable for UserRoles
+        /// <summary>
+        /// Used when converting the joystick text boxes so parsing does not depend on the machine's
+        /// regional number format.
+        /// </summary>
+        private static readonly System.Globalization.CultureInfo Invariant = System.Globalization.CultureInfo.InvariantCulture;
+        // REGEX for input checking in TEXTBOX OBJECTS of measurement
+        private static readonly Regex DecimalNumber = new Regex(@"^-?(?:\d+)?(?:\.\d*)?$");
+        /// <summary>
+        /// Accepts empty text, "." and "5." as matches, so an empty or partial entry still shows
+        /// black; conversion can still fail later.
+        /// </summary>
+        private static readonly Regex PositiveDecimalNumber = new Regex(@"^(?:\d+)?(?:\.\d*)?$");
         /// <summary>
         /// This is the bottom edge of whichever panel is shown, and it is used to place controls
         /// beneath it.
@@ -267,6 +300,9 @@ namespace _800RnB_Application
             try
             {
                 InitializeComponent();       //Comnponents initializer
+                // activePanel is assigned before Controller runs, so an error shown during startup
+                // can read LowerBoundaryOfActivePanel.
+                activePanel = panelControlPanel;
                 // Controller blocks inside the constructor until a device is accepted or the
                 // process exits. The timer is started only after it returns.
                 Controller();                //Call for Controller method
@@ -280,9 +316,6 @@ namespace _800RnB_Application
                 // Controller have run, so any parsing done during startup still uses the previous
                 // culture.
                 Thread.CurrentThread.CurrentCulture = PositionerMainForm.Invariant;
-                // activePanel is assigned last, so LowerBoundaryOfActivePanel would throw if it
-                // were read during startup.
-                activePanel = panelControlPanel;
             }
             catch (Exception ex)
             {

@@ -33,7 +33,7 @@ namespace _800RnB_Application._800RnB
                     selected_device_ID[i] = ximc.API.open_device(device_names[i]);
 
                     res = ximc.API.get_controller_name(selected_device_ID[i], out (controller_name[i]));
-                    if (res != Result.Ok)
+                    if (res != Result.ok)
                     {
                         throw new Exception("Error in obtaining Controller name");
                     }
@@ -160,7 +160,7 @@ namespace _800RnB_Application._800RnB
             try
             {
 
-                if ((res = ximc.API.close_device(ref device)) != Result.Ok)
+                if ((res = ximc.API.close_device(ref device)) != Result.ok)
                 {
                     throw new Exception("Error: " + res);
                 }

@@ -173,7 +173,7 @@ namespace _800RnB_Application._800RnB
                 if (data == "*IDN?")
                 {
                     // Get device information.
-                    if (ximc.API.get_controller_name(Definitions.elevation_device_id, ref controller_name) != ximc.Result.ok)
+                    if (ximc.API.get_controller_name(Definitions.elevation_device_id, out controller_name) != ximc.Result.ok)
                         throw new Exception("Error-Unable to retrieve HandleCommand name");
                     string device_serial = controller_name.ControllerName.Substring(controller_name.ControllerName.Length - 6);
                     string material_number, positioner_device;
