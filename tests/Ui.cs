@@ -25,11 +25,17 @@ sealed class Ui : IDisposable
     public Func<string, string> Answer = text => null;
     public readonly PositionerMainForm Form;
 
+    /// <summary>A six-digit serial that no earlier test used.</summary>
+    public static string Serial()
+    {
+        return (++serial).ToString();
+    }
+
     /// <summary>A fresh pair of controllers named for the type, with one serial.</summary>
     public static string Names(string type)
     {
-        serial++;
-        return type + "-EL-" + serial + ";" + type + "-AZ-" + serial;
+        string number = Serial();
+        return type + "-EL-" + number + ";" + type + "-AZ-" + number;
     }
 
     public static void UseControllers(string names)
