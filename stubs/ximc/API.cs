@@ -141,179 +141,71 @@ namespace ximc
 
         public static Result get_controller_name(int id, out controller_name_t name)
         {
-            lock (sync)
-            {
-                Controller c = Find(id);
-                name = c == null ? new controller_name_t() : c.name;
-                return c == null ? Result.error : Result.ok;
-            }
+            name = new controller_name_t();
+            return Get(id, ref name);
         }
 
-        public static Result set_controller_name(int id, ref controller_name_t name)
+        public static Result set_controller_name(int id, ref controller_name_t name) { return Set(id, name); }
+
+        public static Result get_move_settings(int id, ref move_settings_t settings) { return Get(id, ref settings); }
+
+        public static Result set_move_settings(int id, ref move_settings_t settings) { return Set(id, settings); }
+
+        public static Result get_home_settings(int id, ref home_settings_t settings) { return Get(id, ref settings); }
+
+        public static Result set_home_settings(int id, ref home_settings_t settings) { return Set(id, settings); }
+
+        public static Result get_edges_settings(int id, ref edges_settings_t settings) { return Get(id, ref settings); }
+
+        public static Result set_edges_settings(int id, ref edges_settings_t settings) { return Set(id, settings); }
+
+        public static Result get_control_settings(int id, ref control_settings_t settings) { return Get(id, ref settings); }
+
+        public static Result set_control_settings(int id, ref control_settings_t settings) { return Set(id, settings); }
+
+        public static Result get_joystick_settings(int id, ref joystick_settings_t settings) { return Get(id, ref settings); }
+
+        public static Result set_joystick_settings(int id, ref joystick_settings_t settings) { return Set(id, settings); }
+
+        public static Result get_engine_settings(int id, ref engine_settings_t settings) { return Get(id, ref settings); }
+
+        public static Result set_engine_settings(int id, ref engine_settings_t settings) { return Set(id, settings); }
+
+        public static Result set_entype_settings(int id, ref entype_settings_t settings) { return Set(id, settings); }
+
+        public static Result set_feedback_settings(int id, ref feedback_settings_t settings) { return Set(id, settings); }
+
+        /// <summary>Answers what the last set of this kind stored on the controller.</summary>
+        private static Result Get<T>(int id, ref T settings) where T : struct
         {
             lock (sync)
             {
                 Controller c = Find(id);
                 if (c == null) return Result.error;
-                c.name = name;
+                settings = c.Setting<T>();
                 return Result.ok;
             }
         }
 
-        public static Result get_move_settings(int id, ref move_settings_t settings)
+        private static Result Set<T>(int id, T settings) where T : struct
         {
             lock (sync)
             {
                 Controller c = Find(id);
                 if (c == null) return Result.error;
-                settings = c.move;
+                c.settings[typeof(T)] = Detached(settings);
                 return Result.ok;
             }
         }
 
-        public static Result set_move_settings(int id, ref move_settings_t settings)
+        /// <summary>The settings with their own copy of any array in them, shared with no caller.</summary>
+        private static object Detached(object settings)
         {
-            lock (sync)
-            {
-                Controller c = Find(id);
-                if (c == null) return Result.error;
-                c.move = settings;
-                return Result.ok;
-            }
-        }
-
-        public static Result get_home_settings(int id, ref home_settings_t settings)
-        {
-            lock (sync)
-            {
-                Controller c = Find(id);
-                if (c == null) return Result.error;
-                settings = c.home;
-                return Result.ok;
-            }
-        }
-
-        public static Result set_home_settings(int id, ref home_settings_t settings)
-        {
-            lock (sync)
-            {
-                Controller c = Find(id);
-                if (c == null) return Result.error;
-                c.home = settings;
-                return Result.ok;
-            }
-        }
-
-        public static Result get_edges_settings(int id, ref edges_settings_t settings)
-        {
-            lock (sync)
-            {
-                Controller c = Find(id);
-                if (c == null) return Result.error;
-                settings = c.edges;
-                return Result.ok;
-            }
-        }
-
-        public static Result set_edges_settings(int id, ref edges_settings_t settings)
-        {
-            lock (sync)
-            {
-                Controller c = Find(id);
-                if (c == null) return Result.error;
-                c.edges = settings;
-                return Result.ok;
-            }
-        }
-
-        public static Result get_control_settings(int id, ref control_settings_t settings)
-        {
-            lock (sync)
-            {
-                Controller c = Find(id);
-                if (c == null) return Result.error;
-                settings = c.control;
-                settings.MaxSpeed = (uint[])c.control.MaxSpeed.Clone();
-                return Result.ok;
-            }
-        }
-
-        public static Result set_control_settings(int id, ref control_settings_t settings)
-        {
-            lock (sync)
-            {
-                Controller c = Find(id);
-                if (c == null) return Result.error;
-                c.control = settings;
-                c.control.MaxSpeed = settings.MaxSpeed == null ? new uint[10] : (uint[])settings.MaxSpeed.Clone();
-                return Result.ok;
-            }
-        }
-
-        public static Result get_joystick_settings(int id, ref joystick_settings_t settings)
-        {
-            lock (sync)
-            {
-                Controller c = Find(id);
-                if (c == null) return Result.error;
-                settings = c.joystick;
-                return Result.ok;
-            }
-        }
-
-        public static Result set_joystick_settings(int id, ref joystick_settings_t settings)
-        {
-            lock (sync)
-            {
-                Controller c = Find(id);
-                if (c == null) return Result.error;
-                c.joystick = settings;
-                return Result.ok;
-            }
-        }
-
-        public static Result get_engine_settings(int id, ref engine_settings_t settings)
-        {
-            lock (sync)
-            {
-                Controller c = Find(id);
-                if (c == null) return Result.error;
-                settings = c.engine;
-                return Result.ok;
-            }
-        }
-
-        public static Result set_engine_settings(int id, ref engine_settings_t settings)
-        {
-            lock (sync)
-            {
-                Controller c = Find(id);
-                if (c == null) return Result.error;
-                c.engine = settings;
-                return Result.ok;
-            }
-        }
-
-        public static Result set_entype_settings(int id, ref entype_settings_t settings)
-        {
-            lock (sync)
-            {
-                Controller c = Find(id);
-                if (c == null) return Result.error;
-                c.entype = settings;
-                return Result.ok;
-            }
-        }
-
-        public static Result set_feedback_settings(int id, ref feedback_settings_t settings)
-        {
-            lock (sync)
-            {
-                Controller c = Find(id);
-                if (c == null) return Result.error;
-                c.feedback = settings;
-                return Result.ok;
-            }
+            if (!(settings is control_settings_t))
+                return settings;
+            control_settings_t control = (control_settings_t)settings;
+            control.MaxSpeed = (uint[])control.MaxSpeed.Clone();
+            return control;
         }
 
         private static string[] Enumeration(IntPtr device_enumeration)
@@ -352,15 +244,7 @@ namespace ximc
         {
             private const double Switch = 400000;
 
-            public controller_name_t name;
-            public move_settings_t move = new move_settings_t { Speed = 900 };
-            public home_settings_t home;
-            public edges_settings_t edges;
-            public engine_settings_t engine;
-            public entype_settings_t entype;
-            public feedback_settings_t feedback;
-            public control_settings_t control = new control_settings_t { MaxSpeed = new uint[10] };
-            public joystick_settings_t joystick;
+            public readonly Dictionary<Type, object> settings = new Dictionary<Type, object>();
             public uint state;
 
             private double place;           // where the axis stands, from where it started
@@ -372,7 +256,16 @@ namespace ximc
 
             public Controller(string controllerName)
             {
-                name.ControllerName = controllerName;
+                settings[typeof(controller_name_t)] = new controller_name_t { ControllerName = controllerName };
+                settings[typeof(move_settings_t)] = new move_settings_t { Speed = 900 };
+                settings[typeof(control_settings_t)] = new control_settings_t { MaxSpeed = new uint[10] };
+            }
+
+            /// <summary>The stored settings of this kind; zeros if none were set.</summary>
+            public T Setting<T>() where T : struct
+            {
+                object stored;
+                return settings.TryGetValue(typeof(T), out stored) ? (T)Detached(stored) : default(T);
             }
 
             public double Counter
@@ -395,7 +288,7 @@ namespace ximc
             public void Advance()
             {
                 double now = clock.Elapsed.TotalSeconds;
-                double travel = move.Speed * 2000.0 / 30 * (now - lastSeconds);
+                double travel = Setting<move_settings_t>().Speed * 2000.0 / 30 * (now - lastSeconds);
                 lastSeconds = now;
                 while ((state & 0x80) != 0)
                 {
@@ -418,6 +311,8 @@ namespace ximc
             /// <summary>Where the running command ends, as a place, seen from where the axis stands.</summary>
             private double Goal()
             {
+                home_settings_t home = Setting<home_settings_t>();
+                edges_settings_t edges = Setting<edges_settings_t>();
                 if ((state & 0x3F) == 0x06)
                 {
                     double limitSwitch = (home.HomeFlags & (uint)HomeFlags.HOME_DIR_FIRST) != 0 ? Switch : -Switch;
