@@ -2451,8 +2451,7 @@ namespace _800RnB_Application
             // 
             // PositionerMainForm
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.ClientSize = new System.Drawing.Size(700, 480);
             this.Controls.Add(this.gbLogin);
             this.Controls.Add(this.btGotoControl);
