@@ -4,8 +4,8 @@ using System.Windows.Forms;
 namespace _800RnB_Application
 {
     /// <summary>
-    /// Shown on its own thread while the controllers are searched; the main form aborts that
-    /// thread once the search is over.
+    /// Shown by the main form while the controllers are searched and closed once the search is
+    /// over.
     /// </summary>
     public class Connecting : Form
     {

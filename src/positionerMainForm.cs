@@ -254,10 +254,10 @@ namespace _800RnB_Application
         public bool csv_Write = true;                           //For updating the csv file from Timer1_Tick (Every 180 milli seconds)
         private System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();       //Declaraion Timer variable
         /// <summary>
-        /// The thread shows the "Connecting" dialog while the device search runs. It is started in
-        /// Controller and aborted once Controller finishes.
+        /// The "Connecting" dialog shown while the device search runs. It is shown in
+        /// Controller and closed once Controller finishes.
         /// </summary>
-        private Thread thread = new Thread(show);               //Declaraion Thread variable
+        private Connecting connecting = new Connecting();       //Declaraion Connecting dialog
         private readonly string loginNameService = "Service";   // Usernames for different login accounts
         private readonly string loginNameAdmin = "Admin";
         private readonly string loginNameInit = "Init";
@@ -337,7 +337,8 @@ namespace _800RnB_Application
                 ximc.control_settings_t azimuth_ctrl_settings = new control_settings_t();     //Declaring the reference object for azimuth_control_settings and 
                 ximc.control_settings_t elevation_ctrl_settings = new control_settings_t();    //elevation_control_settings
                 //Warning Text
-                thread.Start();
+                connecting.Show();
+                Application.DoEvents();
                 DialogResult result;
                 MessageBoxButtons buttons = MessageBoxButtons.RetryCancel;
                 if (TcpipListener.StartServer(Definitions.port_number).Contains("Change port"))      //Starting the TCP/IP server
@@ -478,16 +479,7 @@ namespace _800RnB_Application
             }
             #endregion
             // The connecting dialog is closed whether startup succeeded or failed.
-            thread.Abort();
-        }
-        /// <summary>
-        /// This runs on the background thread. ShowDialog blocks that thread until the dialog
-        /// closes or the thread is aborted.
-        /// </summary>
-        private static void show()
-        {
-            Connecting s = new Connecting();
-            s.ShowDialog();
+            connecting.Close();
         }
         /// <summary>
         /// Manual motion buttons are disabled while joystick mode is active and enabled otherwise,
