@@ -24,9 +24,8 @@ namespace _800RnB_Application
                 }
 
                 // Keeps only the last six characters of the controller name as the serial number
-                // shown. A name shorter than six characters throws here, and the outer catch
-                // reports it before any login check runs.
-                lbAxisSerialnumber.Text = ctrlname.ControllerName.Substring(ctrlname.ControllerName.Length - 6);
+                // shown. A name shorter than six characters is shown whole.
+                lbAxisSerialnumber.Text = ctrlname.ControllerName.Substring(Math.Max(0, ctrlname.ControllerName.Length - 6));
                 
                 // The role checks below are separate if-blocks, not else-ifs. Each matching
                 // credential pair configures its own role, and the warning only fires when none of

@@ -127,6 +127,9 @@ namespace _800RnB_Application
                 {
                     throw new Exception("Unable to set positional settings setting ");
                 }
+                // Recorded as soon as the position is shifted, so a failure below cannot make the
+                // next save shift it a second time.
+                Definitions.elevation_last_offset = Conversions.ConvertStringToSingle(this.tbTxtElevationOffset.Text);
 
                 // ***** set boundaries *****
                 ximc.edges_settings_t edges_settings;
@@ -143,9 +146,6 @@ namespace _800RnB_Application
                 {
                     throw new Exception("Unable to set border parameters for outer axis");
                 }
-                // Recorded only after every device call has succeeded; if a call throws first, the
-                // old offset is kept and the next save works out the difference from it.
-                Definitions.elevation_last_offset = Conversions.ConvertStringToSingle(this.tbTxtElevationOffset.Text);
 
                 // Only Service and Admin users write the settings to the controller's memory;
                 // other users' changes stay in force only until the controller reloads its stored
@@ -272,6 +272,7 @@ namespace _800RnB_Application
                 {
                     throw new Exception("Unable to set positional settings setting ");
                 }
+                Definitions.azimuth_last_offset = Conversions.ConvertStringToSingle(this.tbTxtAzimuthOffset.Text);
 
                 // ***** set boundaries *****
                 ximc.edges_settings_t edges_settings;
@@ -285,7 +286,6 @@ namespace _800RnB_Application
                 {
                     throw new Exception("Unable to set border parameters for inner axis");
                 }
-                Definitions.azimuth_last_offset = Conversions.ConvertStringToSingle(this.tbTxtAzimuthOffset.Text);
 
                 if (User.Equals(UserRoles.Service) || User.Equals(UserRoles.Admin))
                 {

@@ -232,8 +232,8 @@ namespace _800RnB_Application
             // new speed settings
             outerAxisContrSettings.MaxSpeed[1] = outerAxisContrSettings.MaxSpeed[2] / 10;
             outerAxisContrSettings.MaxSpeed[0] = outerAxisContrSettings.MaxSpeed[2] / 100;
-            innerAxisContrSettings.MaxSpeed[1] = outerAxisContrSettings.MaxSpeed[2] / 10;
-            innerAxisContrSettings.MaxSpeed[0] = outerAxisContrSettings.MaxSpeed[2] / 100;
+            innerAxisContrSettings.MaxSpeed[1] = innerAxisContrSettings.MaxSpeed[2] / 10;
+            innerAxisContrSettings.MaxSpeed[0] = innerAxisContrSettings.MaxSpeed[2] / 100;
 
             // write control settings for inner axis into device
             res = ximc.API.set_control_settings(Definitions.azimuth_device_id, ref innerAxisContrSettings);
@@ -287,8 +287,8 @@ namespace _800RnB_Application
                 }
                 catch (Exception c)
                 {
-                    Console.WriteLine(c);
-                    throw;
+                    HandleError(c);
+                    return;
                 }
             }
             else
@@ -330,8 +330,8 @@ namespace _800RnB_Application
                 }
                 catch (Exception c)
                 {
-                    Console.WriteLine(c);
-                    throw;
+                    HandleError(c);
+                    return;
                 }
             }
             else
@@ -438,17 +438,19 @@ namespace _800RnB_Application
                 System.IO.Directory.CreateDirectory(path);
             }
             
-            System.Windows.Forms.OpenFileDialog dialog = new System.Windows.Forms.OpenFileDialog();
-            dialog.Title = "Select File";
-            dialog.Filter = "config files (*.cfg)|*.cfg";
-            dialog.RestoreDirectory = true;
-            dialog.InitialDirectory = path;
-
-            if (dialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+            using (System.Windows.Forms.OpenFileDialog dialog = new System.Windows.Forms.OpenFileDialog())
             {
-                return dialog.FileName;
+                dialog.Title = "Select File";
+                dialog.Filter = "config files (*.cfg)|*.cfg";
+                dialog.RestoreDirectory = true;
+                dialog.InitialDirectory = path;
+
+                if (dialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+                {
+                    return dialog.FileName;
+                }
+                return string.Empty;
             }
-            return string.Empty;
         }
 
         private bool ExtractJoystickSettingsFromConfigFile(string filePath, out ximc.joystick_settings_t joystickSettings)
@@ -2363,7 +2365,7 @@ namespace _800RnB_Application
             this.rbPosTypePttr.Location = new System.Drawing.Point(10, 48);
             this.rbPosTypePttr.Name = "rbPosTypePttr";
             this.rbPosTypePttr.Size = new System.Drawing.Size(100, 24);
-            this.rbPosTypePttr.Text = "P3DB";
+            this.rbPosTypePttr.Text = "PTTR";
             this.rbPosTypePttr.TabIndex = 1;
             this.rbPosTypePttr.CheckedChanged += new System.EventHandler(this.rbPosTypeP3drPttr_CheckedChanged);
             // 

@@ -39,7 +39,7 @@ namespace _800RnB_Application
                 WaitForPositionerStop(deviceID);
 
                 // Stop previous move command
-                ximc.API.command_stop(deviceID);
+                res = ximc.API.command_stop(deviceID);
                 if (res != ximc.Result.ok)
                     throw new Exception(String.Empty + "Error during command to stop " + axis + " axis");
 
@@ -119,7 +119,7 @@ namespace _800RnB_Application
                 int leftBorder = axisEdgeSettings.LeftBorder;
                 
                 // Bring the axis to left border
-                ximc.API.command_move(deviceID, leftBorder, 0);
+                res = ximc.API.command_move(deviceID, leftBorder, 0);
                 if (res != ximc.Result.ok)
                     throw new Exception(String.Empty + "Error during movement command for " + axis + " axis");
 
@@ -127,7 +127,7 @@ namespace _800RnB_Application
                 WaitForPositionerStop(deviceID);
 
                 // Implement home position
-                ximc.API.command_home(deviceID);
+                res = ximc.API.command_home(deviceID);
                 if (res != ximc.Result.ok)
                     throw new Exception(String.Empty + "Error during homing command for " + axis + " axis");
 
@@ -164,13 +164,13 @@ namespace _800RnB_Application
                 home_settings.uFastHome = temp_uFastHome;
                 // The speeds are restored on the success path too, so the temporary value never
                 // persists beyond one homing run.
-                ximc.API.set_home_settings(deviceID, ref home_settings);
+                res = ximc.API.set_home_settings(deviceID, ref home_settings);
 
                 if (res != ximc.Result.ok)
                     throw new Exception(String.Empty + "Unable to set home settings for " + axis + " axis");
 
                 // Set current position as zero
-                ximc.API.command_zero(deviceID);
+                res = ximc.API.command_zero(deviceID);
                 if (res != ximc.Result.ok)
                     throw new Exception(String.Empty + "Unable set current position to zero for " + axis + " axis");
                 
@@ -188,7 +188,7 @@ namespace _800RnB_Application
                 {
                     // Only Service and Admin users make the homing result permanent. For other
                     // roles the settings stay in the controller's working memory.
-                    ximc.API.command_save_settings(deviceID);
+                    res = ximc.API.command_save_settings(deviceID);
                     if (res != ximc.Result.ok)
                         throw new Exception(String.Empty + "Unable to save settings permanently for " + axis + " axis");
                 }
@@ -357,7 +357,7 @@ namespace _800RnB_Application
                     throw new Exception(String.Empty + "Unable to set homing parameters for " + axis + " axis");
 
                 // Save parameters permanently
-                ximc.API.command_save_settings(deviceID);
+                res = ximc.API.command_save_settings(deviceID);
                 if (res != ximc.Result.ok)
                     throw new Exception(String.Empty + "Unable to save settings for " + axis + " axis");
             }
@@ -605,8 +605,8 @@ namespace _800RnB_Application
             ResetHomeError();
             if (tbPositionerSerial.Text.Length == 6)
             {
-                // Any selection other than P3DR sets P3DB here.
-                Definitions.Positioner = rbPosTypeP3dr.Checked ? Definitions.PositionerType.P3DR : Definitions.PositionerType.P3DB;
+                // Any selection other than P3DR sets PTTR here.
+                Definitions.Positioner = rbPosTypeP3dr.Checked ? Definitions.PositionerType.P3DR : Definitions.PositionerType.PTTR;
                 // "---" is used only if the switch matches no type.
                 string positionerAbbr = "---";
 
@@ -641,7 +641,7 @@ namespace _800RnB_Application
                     if (res != ximc.Result.ok)
                         throw new Exception("Unable to set Axis name");
 
-                    ximc.API.command_save_settings(Definitions.elevation_device_id);
+                    res = ximc.API.command_save_settings(Definitions.elevation_device_id);
                     if (res != ximc.Result.ok)
                         throw new Exception("Unable to save setting for outer axis");
                 }
@@ -663,7 +663,7 @@ namespace _800RnB_Application
                     if (res != ximc.Result.ok)
                         throw new Exception("Unable to set axis name");
 
-                    ximc.API.command_save_settings(Definitions.azimuth_device_id);
+                    res = ximc.API.command_save_settings(Definitions.azimuth_device_id);
 
                     if (res != ximc.Result.ok)
                         throw new Exception("Unable to save setting for inner axis");

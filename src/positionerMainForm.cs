@@ -248,10 +248,12 @@ namespace _800RnB_Application
         private Label label68;
         private Label label70;
         /// <summary>
-        /// When true, the next status-read failure is written to the error file. It is cleared
-        /// after one write and set again after a successful read.
+        /// When true, the next azimuth status-read failure is shown and written to the error
+        /// file. It is cleared after one write and set again after a successful azimuth read;
+        /// csv_Write_Outer does the same for the outer axis.
         /// </summary>
         public bool csv_Write = true;                           //For updating the csv file from Timer1_Tick (Every 180 milli seconds)
+        public bool csv_Write_Outer = true;
         private System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();       //Declaraion Timer variable
         /// <summary>
         /// The "Connecting" dialog shown while the device search runs. It is shown in
@@ -261,9 +263,9 @@ namespace _800RnB_Application
         private readonly string loginNameService = "Service";   // Usernames for different login accounts
         private readonly string loginNameAdmin = "Admin";
         private readonly string loginNameInit = "Init";
-        private readonly string pwService = "992385";           // Passwords for different login accounts
-        private readonly string pwAdmin = "894129";
-        private readonly string pwInit = "894130";
+        private readonly string pwService = System.Configuration.ConfigurationManager.AppSettings["pwService"];   // Passwords for different login accounts, from App.config
+        private readonly string pwAdmin = System.Configuration.ConfigurationManager.AppSettings["pwAdmin"];
+        private readonly string pwInit = System.Configuration.ConfigurationManager.AppSettings["pwInit"];
         /// <summary>
         /// Only the Service and Admin roles make the joystick store buttons save settings to the
         /// device.
@@ -549,16 +551,16 @@ namespace _800RnB_Application
                     lbInitAziMoving.Text = "idle";
                 }
                 // A successful read re-arms logging. Together with the check in the catch block, a
-                // lasting failure writes one entry per outage rather than one every 180 ms.
+                // lasting failure is shown and logged once per outage rather than every 180 ms.
                 csv_Write = true;
             }
             #region Catch Block
             catch (Exception ex)                //Catch Block
             {
-                HandleAzimuthCtrlError(ex);
                 //Csv File update ( Error description thru StreamWriter)
                 if (csv_Write)
                 {
+                    HandleAzimuthCtrlError(ex);
                     using (StreamWriter write = new StreamWriter(Definitions.file_path, true))
                     {
                         write.WriteLine("DATE AND TIME\t\t: " + DateTime.Now + "\nERROR DESCRIPTION\t: " + ex.Message + "\nTRACE(SERVICE PRESONNEL):" + ex.StackTrace + "\n______________");
@@ -599,20 +601,20 @@ namespace _800RnB_Application
                     lbMovingEle.Text = "idle";
                     lbInitEleMoving.Text = "idle";
                 }
-                // Re-arming here means that when azimuth keeps failing while elevation succeeds,
-                // the azimuth error is logged again on every tick.
-                csv_Write = true;
+                // Each axis re-arms only its own flag, so an axis that keeps failing is logged
+                // once per outage whatever the other axis does.
+                csv_Write_Outer = true;
             }
             catch (Exception ex)
             {
-                HandleElevationCtrlError(ex);
-                if (csv_Write)
+                if (csv_Write_Outer)
                 {
+                    HandleElevationCtrlError(ex);
                     using (StreamWriter write = new StreamWriter(Definitions.file_path, true))
                     {
                         write.WriteLine("DATE AND TIME\t\t: " + DateTime.Now + "\nERROR DESCRIPTION\t: " + ex.Message + "\nTRACE(SERVICE PRESONNEL):" + ex.StackTrace + "\n______________");
                     }
-                    csv_Write = false;
+                    csv_Write_Outer = false;
                 }
             }
             #endregion

@@ -138,6 +138,7 @@ public class ControlPanelTests
     {
         using (Ui ui = new Ui(Ui.Names("PTTR")))
         {
+            Ui.Speed(Ui.Inner, 600);
             CheckBox joystick = ui.Get<CheckBox>("cbActivateJoystick");
             joystick.Checked = true;
             Assert.False(ui.Get<Button>("btAzimuthMoveUp").Enabled);
@@ -151,6 +152,7 @@ public class ControlPanelTests
             Assert.True(ui.Get<Button>("btnMoveTo").Enabled);
             ximc.API.get_control_settings(Ui.Inner, ref control);
             Assert.Equal(2u, control.Flags);
+            Assert.Equal(new uint[] { 6, 60, 600 }, control.MaxSpeed.Take(3));
         }
     }
 }

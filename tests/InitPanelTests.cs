@@ -85,7 +85,10 @@ public class InitPanelTests
             ui.Type("tbPositionerSerial", "123456");
             ui.Click("btSerializePositioner");
             ximc.API.get_controller_name(Ui.Inner, out inner);
-            Assert.Equal("P3DB-AZ-123456", inner.ControllerName);
+            Assert.Equal("PTTR-AZ-123456", inner.ControllerName);
+            Assert.Contains("CATR-PTTR", ui.Form.Text);
+            ximc.API.get_engine_settings(Ui.Inner, ref engine);
+            Assert.Equal(0x91u, engine.EngineFlags);
         }
     }
 

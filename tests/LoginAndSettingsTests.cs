@@ -26,6 +26,13 @@ public class LoginAndSettingsTests
             Assert.True(ui.Get<Panel>("panelControlPanel").Visible);
             Assert.Equal("Operator", ui.Text("tbUsername"));
             Assert.Empty(ui.Messages);
+
+            // A controller name shorter than six characters is shown whole.
+            ximc.controller_name_t shortName = new ximc.controller_name_t { ControllerName = "EL" };
+            ximc.API.set_controller_name(Ui.Outer, ref shortName);
+            ui.Login("Admin", "894129");
+            Assert.True(ui.Get<Button>("btGotoSetting").Visible);
+            Assert.Equal("EL", ui.Text("lbAxisSerialnumber"));
         }
     }
 
@@ -237,6 +244,12 @@ public class LoginAndSettingsTests
             ui.Click("btJoystickEleStoreData");
             Assert.Equal(new uint[] { 1000, 5000, 9000, 100, 100, 0 }, Joystick(Ui.Outer));
             Assert.Empty(ui.Messages);
+
+            // Text that is no whole number is reported, and nothing is stored.
+            ui.Type("tbJoyAziLowEnd", "-1");
+            ui.Click("btJoystickAziStoreData");
+            Assert.True(ui.Get<ListBox>("listboxErrorMsg").Visible);
+            Assert.Equal(new uint[] { 1100, 5100, 9100, 110, 120, 1 }, Joystick(Ui.Inner));
         }
     }
 

@@ -98,6 +98,18 @@ public class RemoteAndErrorTests
             Assert.True(ui.Get<PictureBox>("pbErrorImage").Visible);
             Assert.True(ui.Get<Label>("lbSerialnumber").Top > errors.Bottom);
             Assert.Contains("ERROR DESCRIPTION\t: Unable to stop inner axis\nTRACE", File.ReadAllText("Errorlog.txt"));
+
+            // A status read that keeps failing is shown and logged once, not on every tick.
+            int logged = Count(File.ReadAllText("Errorlog.txt"), "Unable to update azimuth Status");
+            ui.Get<System.Windows.Forms.Timer>("timer").Start();
+            Ui.Pump(1000);
+            Assert.Equal(1, errors.Items.Cast<object>().Count(item => item.Equals("Unable to update azimuth Status")));
+            Assert.Equal(logged + 2, Count(File.ReadAllText("Errorlog.txt"), "Unable to update azimuth Status"));
         }
+    }
+
+    private static int Count(string text, string part)
+    {
+        return (text.Length - text.Replace(part, "").Length) / part.Length;
     }
 }

@@ -169,13 +169,13 @@ namespace _800RnB_Application._800RnB
                     }
                 }
                 // The serial is the last six characters of the elevation controller's name. A name
-                // shorter than six throws and yields "0".
+                // shorter than six is used whole.
                 if (data == "*IDN?")
                 {
                     // Get device information.
                     if (ximc.API.get_controller_name(Definitions.elevation_device_id, out controller_name) != ximc.Result.ok)
                         throw new Exception("Error-Unable to retrieve HandleCommand name");
-                    string device_serial = controller_name.ControllerName.Substring(controller_name.ControllerName.Length - 6);
+                    string device_serial = controller_name.ControllerName.Substring(Math.Max(0, controller_name.ControllerName.Length - 6));
                     string material_number, positioner_device;
                     switch (Definitions.Positioner)
                     {
