@@ -2,6 +2,7 @@ using System.IO;
 using System.Linq;
 using System.Net.Sockets;
 using System.Text;
+using System.Threading;
 using System.Windows.Forms;
 using _800RnB_Application._800RnB;
 using Xunit;
@@ -22,6 +23,24 @@ public class RemoteAndErrorTests
         Assert.Equal("1", Send("*RST"));
     }
 
+    /// <summary>Sends one command line and answers the reply line; throws if none comes within 2 s.</summary>
+    private static string Ask(TcpClient client, string command)
+    {
+        client.ReceiveTimeout = 2000;
+        NetworkStream stream = client.GetStream();
+        byte[] bytes = Encoding.ASCII.GetBytes(command + "\n");
+        stream.Write(bytes, 0, bytes.Length);
+        StringBuilder reply = new StringBuilder();
+        while (!reply.ToString().EndsWith("\n"))
+        {
+            int next = stream.ReadByte();
+            if (next < 0)
+                throw new IOException("connection closed");
+            reply.Append((char)next);
+        }
+        return reply.ToString();
+    }
+
     [Fact]
     public void TheServerOnPort200AnswersIdn()
     {
@@ -29,13 +48,32 @@ public class RemoteAndErrorTests
         using (Ui ui = new Ui(names))
         using (TcpClient client = new TcpClient("127.0.0.1", 200))
         {
-            NetworkStream stream = client.GetStream();
-            byte[] command = Encoding.ASCII.GetBytes("*IDN?\n");
-            stream.Write(command, 0, command.Length);
-            StringBuilder reply = new StringBuilder();
-            while (!reply.ToString().EndsWith("\n"))
-                reply.Append((char)stream.ReadByte());
-            Assert.Equal("Bellefen&Prisator,CATR-PTTR,1545.4970.02/" + names.Substring(names.Length - 6) + ",02.00\n", reply.ToString());
+            string idn = "Bellefen&Prisator,CATR-PTTR,1545.4970.02/" + names.Substring(names.Length - 6) + ",02.00\n";
+            Assert.Equal(idn, Ask(client, "*IDN?"));
+
+            // Two clients sending at once each get the replies to their own commands.
+            int wrong = 0;
+            Thread[] clients = new[] { "*IDN?", "CONT:IN:OFFS?" }.Select(command => new Thread(() =>
+            {
+                string wanted = command == "*IDN?" ? idn : "0.0\n";
+                using (TcpClient other = new TcpClient("127.0.0.1", 200))
+                    for (int i = 0; i < 300; i++)
+                        try
+                        {
+                            if (Ask(other, command) != wanted)
+                                Interlocked.Increment(ref wrong);
+                        }
+                        catch (IOException)
+                        {
+                            Interlocked.Increment(ref wrong);
+                            return;
+                        }
+            })).ToArray();
+            foreach (Thread thread in clients)
+                thread.Start();
+            foreach (Thread thread in clients)
+                thread.Join();
+            Assert.Equal(0, wrong);
         }
     }
 

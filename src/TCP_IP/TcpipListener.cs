@@ -14,7 +14,9 @@ namespace _800RnB_Application.TCP_IP
         public static bool serverStatus = false;
         static List<Socket> _clientSockets = new List<Socket>();
         static Socket serverSocket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
-        static byte[] buffer = new byte[1024];
+        // The callbacks run on pool threads; they write the error log one at a time, since two
+        // writers at once make the second one throw.
+        static readonly object logLock = new object();
 
         /// <summary>
         /// This function start the server to listen the clients
@@ -52,19 +54,26 @@ namespace _800RnB_Application.TCP_IP
         private static void AcceptCallback(IAsyncResult asyncResult)
         {
             Socket socket = serverSocket.EndAccept(asyncResult);
-            _clientSockets.Add(socket);
+            lock (_clientSockets)
+                _clientSockets.Add(socket);
+            // Each client receives into its own buffer, so clients sending at once do not mix
+            // their commands.
+            byte[] buffer = new byte[1024];
 
             try
             {
-                socket.BeginReceive(buffer, 0, buffer.Length, SocketFlags.None, new AsyncCallback(ReceiveCallback), socket);
+                // The next accept is started first, so a client whose receive fails does not
+                // stop the server from taking new clients.
                 serverSocket.BeginAccept(new AsyncCallback(AcceptCallback), null);
+                socket.BeginReceive(buffer, 0, buffer.Length, SocketFlags.None, result => ReceiveCallback(result, buffer), socket);
             }
             catch (Exception e)
             {
-                socket.Disconnect(true);
+                CloseClient(socket);
 
                 if (!(e.Message.Contains("existing connection was forcibly closed")))
                 {
+                    lock (logLock)
                     using (StreamWriter writer = new StreamWriter(Definitions.file_path, append: true))
                     {
                         writer.WriteLine("DATE AND TIME\t\t: " + DateTime.Now.ToString() + "\n" + "ERROR DESCRIPTION\t: " + e.Message + "\n" + "TRACE(SERVICE PRESONNEL):" + e.StackTrace + "\n" + "______________");
@@ -77,7 +86,8 @@ namespace _800RnB_Application.TCP_IP
         /// This function receive the command from the client and send an acknowledgment to the client
         /// </summary>
         /// <param name="asyncResult">Client Socket</param>
-        private static void ReceiveCallback(IAsyncResult asyncResult)
+        /// <param name="buffer">The client's own receive buffer</param>
+        private static void ReceiveCallback(IAsyncResult asyncResult, byte[] buffer)
         {
             Socket socket = (Socket)asyncResult.AsyncState;
 
@@ -87,8 +97,7 @@ namespace _800RnB_Application.TCP_IP
                 if (received == 0)
                 {
                     // The client closed the connection
-                    _clientSockets.Remove(socket);
-                    socket.Close();
+                    CloseClient(socket);
                     return;
                 }
                 byte[] dataBuf = new byte[received];
@@ -96,7 +105,7 @@ namespace _800RnB_Application.TCP_IP
                 string textReceived = Encoding.ASCII.GetString(dataBuf);
                 if (String.IsNullOrEmpty(textReceived) || textReceived.Length < 1)
                 {
-                    socket.BeginReceive(buffer, 0, buffer.Length, SocketFlags.None, new AsyncCallback(ReceiveCallback), socket);
+                    socket.BeginReceive(buffer, 0, buffer.Length, SocketFlags.None, result => ReceiveCallback(result, buffer), socket);
                     return;
                 }
 
@@ -109,20 +118,32 @@ namespace _800RnB_Application.TCP_IP
                 byte[] data = Encoding.ASCII.GetBytes(order + response);
 
                 socket.BeginSend(data, 0, data.Length, SocketFlags.None, new AsyncCallback(SendCallback), socket);
-                socket.BeginReceive(buffer, 0, buffer.Length, SocketFlags.None, new AsyncCallback(ReceiveCallback), socket);
+                socket.BeginReceive(buffer, 0, buffer.Length, SocketFlags.None, result => ReceiveCallback(result, buffer), socket);
             }
             catch (Exception e)
             {
-                socket.Disconnect(true);
+                CloseClient(socket);
 
                 if (!(e.Message.Contains("existing connection was forcibly closed")))
                 {
+                    lock (logLock)
                     using (StreamWriter writer = new StreamWriter(Definitions.file_path, append: true))
                     {
                         writer.WriteLine("DATE AND TIME\t\t: " + DateTime.Now.ToString() + "\n" + "ERROR DESCRIPTION\t: " + e.Message + "\n" + "TRACE(SERVICE PRESONNEL):" + e.StackTrace + "\n" + "______________");
                     }
                 }
             }
+        }
+
+        /// <summary>
+        /// Drops the client from the list and closes its socket; closing does not throw on a
+        /// connection that is already reset.
+        /// </summary>
+        private static void CloseClient(Socket socket)
+        {
+            lock (_clientSockets)
+                _clientSockets.Remove(socket);
+            socket.Close();
         }
 
         /// <summary>
@@ -141,10 +162,11 @@ namespace _800RnB_Application.TCP_IP
                 }
                 catch (Exception e)
                 {
-                    socket.Disconnect(true);
+                    CloseClient(socket);
 
                     if (!(e.Message.Contains("existing connection was forcibly closed")))
                     {
+                        lock (logLock)
                         using (StreamWriter writer = new StreamWriter(Definitions.file_path, append: true))
                         {
                             writer.WriteLine("DATE AND TIME\t\t: " + DateTime.Now.ToString() + "\n" + "ERROR DESCRIPTION\t: " + e.Message + "\n" + "TRACE(SERVICE PRESONNEL):" + e.StackTrace + "\n" + "______________");
