@@ -13,9 +13,10 @@ namespace _800RnB_Application._800RnB
         /// <returns>Sucess or Failure notification code</returns>
         public static string Establish()
         {
+            IntPtr probe_flags = IntPtr.Zero;
             try
             {
-                IntPtr probe_flags = ximc.API.enumerate_devices(1, "addr=192.168.1.1,172.16.2.3");
+                probe_flags = ximc.API.enumerate_devices(1, "addr=192.168.1.1,172.16.2.3");
                 int count = ximc.API.get_device_count(probe_flags);
 
                 if (count == 0) { throw new Exception("Controller not connected"); }
@@ -35,6 +36,9 @@ namespace _800RnB_Application._800RnB
                     res = ximc.API.get_controller_name(selected_device_ID[i], out (controller_name[i]));
                     if (res != Result.ok)
                     {
+                        // The devices opened so far are closed again before giving up.
+                        for (int j = 0; j <= i; ++j)
+                            Disconnect(selected_device_ID[j]);
                         throw new Exception("Error in obtaining Controller name");
                     }
                 }
@@ -152,6 +156,11 @@ namespace _800RnB_Application._800RnB
                     writer.WriteLine("DATE AND TIME\t\t: " + DateTime.Now.ToString() + "\n" + "ERROR DESCRIPTION\t: " + e.Message + "\n" + "TRACE(SERVICE PRESONNEL):" + e.StackTrace + "\n" + "______________");
                 }
                 return "Error" + e.Message;
+            }
+            finally
+            {
+                // The enumeration is freed on every path once the devices are known.
+                ximc.API.free_enumerate_devices(probe_flags);
             }
         }
 

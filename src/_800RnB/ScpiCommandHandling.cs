@@ -281,7 +281,7 @@ namespace _800RnB_Application._800RnB
                             // Codes are checked in priority order: hardware or execution -999,
                             // then range -997, then argument -998, else 0. Only one code is
                             // reported per axis.
-                            if (inner_axis_status.Flags == 8388608 || inner_axis_status.MvCmdSts == 65 || inner_axis_status.MvCmdSts == 66 || inner_axis_status.MvCmdSts == 67 || inner_axis_status.MvCmdSts == 68 || inner_axis_status.MvCmdSts == 69 || azi_exe_error)
+                            if ((inner_axis_status.Flags & 8388608) != 0 || inner_axis_status.MvCmdSts == 65 || inner_axis_status.MvCmdSts == 66 || inner_axis_status.MvCmdSts == 67 || inner_axis_status.MvCmdSts == 68 || inner_axis_status.MvCmdSts == 69 || azi_exe_error)
                             {
                                 result_inner = "-999";
                             }
@@ -303,7 +303,7 @@ namespace _800RnB_Application._800RnB
                             if (ximc.API.get_status(Definitions.elevation_device_id, ref outer_axis_status) != ximc.Result.ok)
                                 throw new Exception("Unable to update outer axis status");
 
-                            if (outer_axis_status.Flags == 8388608 || outer_axis_status.MvCmdSts == 65 || outer_axis_status.MvCmdSts == 66 || outer_axis_status.MvCmdSts == 67 || outer_axis_status.MvCmdSts == 68 || outer_axis_status.MvCmdSts == 69 || ele_exe_error)
+                            if ((outer_axis_status.Flags & 8388608) != 0 || outer_axis_status.MvCmdSts == 65 || outer_axis_status.MvCmdSts == 66 || outer_axis_status.MvCmdSts == 67 || outer_axis_status.MvCmdSts == 68 || outer_axis_status.MvCmdSts == 69 || ele_exe_error)
                             {
                                 result_outer = "-999";
                             }

@@ -35,6 +35,18 @@ namespace ximc
             }
         }
 
+        public static Result free_enumerate_devices(IntPtr device_enumeration)
+        {
+            lock (sync)
+            {
+                int index = device_enumeration.ToInt32() - 1;
+                if (index < 0 || index >= enumerations.Count || enumerations[index] == null)
+                    return Result.error;
+                enumerations[index] = null;
+                return Result.ok;
+            }
+        }
+
         public static int get_device_count(IntPtr device_enumeration)
         {
             lock (sync)
@@ -211,7 +223,7 @@ namespace ximc
         private static string[] Enumeration(IntPtr device_enumeration)
         {
             int index = device_enumeration.ToInt32() - 1;
-            return index >= 0 && index < enumerations.Count ? enumerations[index] : new string[0];
+            return index >= 0 && index < enumerations.Count && enumerations[index] != null ? enumerations[index] : new string[0];
         }
 
         private static Result Command(int id, uint command)
