@@ -278,7 +278,7 @@ namespace _800RnB_Application
                     joySettingsRstlt.JoyHighEnd = Convert.ToUInt32(tbJoyEleHighEnd.Text, Invariant);
                     joySettingsRstlt.DeadZone = Convert.ToUInt32(tbJoyEleDeadZone.Text, Invariant);
                     joySettingsRstlt.ExpFactor = Convert.ToUInt32(tbJoyEleExpFac.Text, Invariant);
-                    joySettingsRstlt.JoyFlags = cbJoyEleReversedDir.Checked ? joySettingsRstlt.JoyFlags |= 1 : joySettingsRstlt.JoyFlags &= 0xFFFFFFFE;
+                    joySettingsRstlt.JoyFlags = cbJoyEleReversedDir.Checked ? joySettingsRstlt.JoyFlags | 1 : joySettingsRstlt.JoyFlags & 0xFFFFFFFE;
 
                     res = ximc.API.set_joystick_settings(Definitions.elevation_device_id, ref joySettingsRstlt);
                     if (res != ximc.Result.ok)
@@ -321,7 +321,7 @@ namespace _800RnB_Application
                     joySettingsRstlt.JoyHighEnd = Convert.ToUInt32(tbJoyAziHighEnd.Text, Invariant);
                     joySettingsRstlt.DeadZone = Convert.ToUInt32(tbJoyAziDeadZone.Text, Invariant);
                     joySettingsRstlt.ExpFactor = Convert.ToUInt32(tbJoyAziExpFac.Text, Invariant);
-                    joySettingsRstlt.JoyFlags = cbJoyAziReversedDir.Checked ? joySettingsRstlt.JoyFlags |= 1 : joySettingsRstlt.JoyFlags &= 0xFFFFFFFE;
+                    joySettingsRstlt.JoyFlags = cbJoyAziReversedDir.Checked ? joySettingsRstlt.JoyFlags | 1 : joySettingsRstlt.JoyFlags & 0xFFFFFFFE;
 
                     res = ximc.API.set_joystick_settings(Definitions.azimuth_device_id, ref joySettingsRstlt);
                     if (res != ximc.Result.ok)
@@ -501,7 +501,7 @@ namespace _800RnB_Application
                     {
                         string value = line.Split('=')[1];
 
-                        joystickSettings.JoyFlags = value.ToLower().Contains("false") ? joystickSettings.JoyFlags &= 0xFFFFFFFE : joystickSettings.JoyFlags |= 1;
+                        joystickSettings.JoyFlags = value.ToLower().Contains("false") ? joystickSettings.JoyFlags & 0xFFFFFFFE : joystickSettings.JoyFlags | 1;
                         containsReverserDir = true;
                     }
                     if (containsLowEnd && containsHighEnd && containsCenter && containsDeadZone && containsExpFactor && containsReverserDir)

@@ -363,20 +363,20 @@ namespace _800RnB_Application
                     // An offset is derived only when border flags are set and the controller's
                     // right border differs from the configured positive border. Otherwise the
                     // previous offset is kept unchanged.
-                    if (!(border_settings_device_1.RightBorder.Equals(ConvertLengthDegToPositioner((float)PositionerLimits.elePosBorder))))
+                    if (!(border_settings_device_1.RightBorder.Equals(ConvertLengthDegToPositioner(PositionerLimits.elePosBorder))))
                     {
                         // The offset is the right border in degrees, rounded to 2 decimals, minus
                         // the configured limit. For example, a border reading 181.50° against a
                         // limit of 180 gives an offset of 1.50.
-                        elevation_last_offset = (float)(Math.Round((ConvertPositionerLengthToDeg((int)border_settings_device_1.RightBorder)), 2)) - (float)PositionerLimits.elePosBorder;
+                        elevation_last_offset = (float)Math.Round(ConvertPositionerLengthToDeg(border_settings_device_1.RightBorder), 2) - PositionerLimits.elePosBorder;
                     }
                 }
 
                 if (border_settings_device_2.BorderFlags != 0)
                 {
-                    if (!(border_settings_device_2.RightBorder.Equals(ConvertLengthDegToPositioner((float)PositionerLimits.aziPosBorder))))
+                    if (!(border_settings_device_2.RightBorder.Equals(ConvertLengthDegToPositioner(PositionerLimits.aziPosBorder))))
                     {
-                        azimuth_last_offset = (float)(Math.Round((ConvertPositionerLengthToDeg((int)border_settings_device_2.RightBorder)), 2)) - (float)PositionerLimits.aziPosBorder;
+                        azimuth_last_offset = (float)Math.Round(ConvertPositionerLengthToDeg(border_settings_device_2.RightBorder), 2) - PositionerLimits.aziPosBorder;
                     }
                 }
 
@@ -485,7 +485,7 @@ namespace _800RnB_Application
 
                 // Bit 0 of JoyFlags drives the reversed-direction checkbox. Other flag bits are
                 // not shown here.
-                cbJoyEleReversedDir.Checked = !((joystick_setting_device_1.JoyFlags & 1) == 0);
+                cbJoyEleReversedDir.Checked = (joystick_setting_device_1.JoyFlags & 1) != 0;
 
 
                 // set joystick parameters for inner axis
@@ -495,7 +495,7 @@ namespace _800RnB_Application
                 this.tbJoyAziDeadZone.Text = joystick_setting_device_2.DeadZone.ToString();
                 this.tbJoyAziExpFac.Text = joystick_setting_device_2.ExpFactor.ToString();
 
-                cbJoyAziReversedDir.Checked = !((joystick_setting_device_2.JoyFlags & 1) == 0);
+                cbJoyAziReversedDir.Checked = (joystick_setting_device_2.JoyFlags & 1) != 0;
 
 
                 // Values just loaded from the device are shown as user-defined, not as a preset.

@@ -135,12 +135,12 @@ namespace _800RnB_Application
                 ximc.edges_settings_t edges_settings;
                 edges_settings = default(ximc.edges_settings_t);
                 // 0x0f turns on the four lowest border flag bits.
-                edges_settings.BorderFlags = 0 | 0x0f;
+                edges_settings.BorderFlags = 0x0f;
 
                 // Borders are the fixed limits shifted by the current offset, so the allowed
                 // travel moves along with the shifted zero.
-                edges_settings.LeftBorder = Conversions.ConvertLengthDegToPositioner((float)Definitions.PositionerLimits.eleNegBorder) + Conversions.ConvertLengthDegToPositioner(this.tbTxtElevationOffset.Text);
-                edges_settings.RightBorder = Conversions.ConvertLengthDegToPositioner((float)Definitions.PositionerLimits.elePosBorder) + Conversions.ConvertLengthDegToPositioner(this.tbTxtElevationOffset.Text);
+                edges_settings.LeftBorder = Conversions.ConvertLengthDegToPositioner(Definitions.PositionerLimits.eleNegBorder) + Conversions.ConvertLengthDegToPositioner(this.tbTxtElevationOffset.Text);
+                edges_settings.RightBorder = Conversions.ConvertLengthDegToPositioner(Definitions.PositionerLimits.elePosBorder) + Conversions.ConvertLengthDegToPositioner(this.tbTxtElevationOffset.Text);
                 res = ximc.API.set_edges_settings(Definitions.elevation_device_id, ref edges_settings);
                 if (res != ximc.Result.ok)
                 {
@@ -277,10 +277,10 @@ namespace _800RnB_Application
                 // ***** set boundaries *****
                 ximc.edges_settings_t edges_settings;
                 edges_settings = default(ximc.edges_settings_t);
-                edges_settings.BorderFlags = 0 | 0x0f;
+                edges_settings.BorderFlags = 0x0f;
 
-                edges_settings.LeftBorder = Conversions.ConvertLengthDegToPositioner((float)Definitions.PositionerLimits.aziNegBorder) + Conversions.ConvertLengthDegToPositioner(this.tbTxtAzimuthOffset.Text);
-                edges_settings.RightBorder = Conversions.ConvertLengthDegToPositioner((float)Definitions.PositionerLimits.aziPosBorder) + Conversions.ConvertLengthDegToPositioner(this.tbTxtAzimuthOffset.Text);
+                edges_settings.LeftBorder = Conversions.ConvertLengthDegToPositioner(Definitions.PositionerLimits.aziNegBorder) + Conversions.ConvertLengthDegToPositioner(this.tbTxtAzimuthOffset.Text);
+                edges_settings.RightBorder = Conversions.ConvertLengthDegToPositioner(Definitions.PositionerLimits.aziPosBorder) + Conversions.ConvertLengthDegToPositioner(this.tbTxtAzimuthOffset.Text);
                 res = ximc.API.set_edges_settings(Definitions.azimuth_device_id, ref edges_settings);
                 if (res != ximc.Result.ok)
                 {
@@ -362,8 +362,6 @@ namespace _800RnB_Application
                     {
                         throw new System.Exception("Unable to update outer axis status");
                     }
-                    // The return value of this conversion is not used.
-                    Conversions.ConvertPositionerLengthToDeg(this.status.CurPosition);
                     int iNewPosition = this.status.CurPosition - Conversions.ConvertLengthDegToPositioner((float)stepToMoveDown);
                     this.res = ximc.API.command_move(Definitions.elevation_device_id, iNewPosition, 0);
                     if (this.res != ximc.Result.ok)
@@ -395,7 +393,6 @@ namespace _800RnB_Application
                     {
                         throw new System.Exception("Unable to update outer axis status");
                     }
-                    Conversions.ConvertPositionerLengthToDeg(this.status.CurPosition);
                     int iNewPosition = this.status.CurPosition + Conversions.ConvertLengthDegToPositioner((float)stepToMoveUp);
                     this.res = ximc.API.command_move(Definitions.elevation_device_id, iNewPosition, 0);
                     if (this.res != ximc.Result.ok)
@@ -427,7 +424,6 @@ namespace _800RnB_Application
                     {
                         throw new System.Exception("Unable to update inner axis status");
                     }
-                    Conversions.ConvertPositionerLengthToDeg(this.status.CurPosition);
                     int iNewPosition = this.status.CurPosition + Conversions.ConvertLengthDegToPositioner((float)stepToMoveUp);
                     this.res = ximc.API.command_move(Definitions.azimuth_device_id, iNewPosition, 0);
                     if (this.res != ximc.Result.ok)
@@ -456,7 +452,6 @@ namespace _800RnB_Application
                     {
                         throw new System.Exception("Unable to update inner axis status");
                     }
-                    Conversions.ConvertPositionerLengthToDeg(this.status.CurPosition);
                     int iNewPosition = this.status.CurPosition - Conversions.ConvertLengthDegToPositioner((float)stepToMoveDown);
                     this.res = ximc.API.command_move(Definitions.azimuth_device_id, iNewPosition, 0);
                     if (this.res != ximc.Result.ok)
@@ -645,7 +640,7 @@ namespace _800RnB_Application
                 }
                 // The axis moves to the left border first so homing always starts from the same
                 // side of the travel.
-                int iLeftBorder = (int)edges_settings.LeftBorder;
+                int iLeftBorder = edges_settings.LeftBorder;
                 res = ximc.API.command_move(deviceId, iLeftBorder, 0);
                 if (res != ximc.Result.ok)
                 {

@@ -421,13 +421,13 @@ namespace _800RnB_Application
                 // means the borders were shifted earlier. The shift in degrees is kept as the last
                 // offset. For example, a right border that converts to 182 degrees with a nominal
                 // limit of 180 gives an offset of 2.
-                if ((elevationBoundaries.BorderFlags != 0) && !elevationBoundaries.RightBorder.Equals(Conversions.ConvertLengthDegToPositioner((float)Definitions.PositionerLimits.elePosBorder)))
+                if ((elevationBoundaries.BorderFlags != 0) && !elevationBoundaries.RightBorder.Equals(Conversions.ConvertLengthDegToPositioner(Definitions.PositionerLimits.elePosBorder)))
                 {
                     Definitions.elevation_last_offset = Conversions.ConvertPositionerLengthToDeg(elevationBoundaries.RightBorder) - Definitions.PositionerLimits.elePosBorder;
                 }
                 // Same offset recovery for azimuth. If the border flags are zero or the border
                 // sits exactly at the nominal limit, azimuth_last_offset keeps its previous value.
-                if ((azimuthBoundaries.BorderFlags != 0) && !azimuthBoundaries.RightBorder.Equals(Conversions.ConvertLengthDegToPositioner((float)Definitions.PositionerLimits.aziPosBorder)))
+                if ((azimuthBoundaries.BorderFlags != 0) && !azimuthBoundaries.RightBorder.Equals(Conversions.ConvertLengthDegToPositioner(Definitions.PositionerLimits.aziPosBorder)))
                 {
                     Definitions.azimuth_last_offset = Conversions.ConvertPositionerLengthToDeg(azimuthBoundaries.RightBorder) - Definitions.PositionerLimits.aziPosBorder;
                 }

@@ -27,7 +27,7 @@ namespace _800RnB_Application
             int deviceID = axisSelection == Axis.Elevation ? Definitions.elevation_device_id : Definitions.azimuth_device_id;
             // Elevation is the outer axis and azimuth the inner one. This word is used only in
             // error messages.
-            String axis = axisSelection == Axis.Elevation ? String.Empty + "outer" : String.Empty + "inner";
+            String axis = axisSelection == Axis.Elevation ? "outer" : "inner";
 
             // The wait cursor is reset in the finally block, so every exit path, including a
             // thrown error, restores it.
@@ -41,7 +41,7 @@ namespace _800RnB_Application
                 // Stop previous move command
                 res = ximc.API.command_stop(deviceID);
                 if (res != ximc.Result.ok)
-                    throw new Exception(String.Empty + "Error during command to stop " + axis + " axis");
+                    throw new Exception("Error during command to stop " + axis + " axis");
 
                 // Get and check current home settings
                 ximc.home_settings_t home_settings = new ximc.home_settings_t();
@@ -49,7 +49,7 @@ namespace _800RnB_Application
                 // are written back unchanged by set_home_settings.
                 res = ximc.API.get_home_settings(deviceID, ref home_settings);
                 if (res != ximc.Result.ok)
-                    throw new Exception(String.Empty + "Unable to get home settings for " + axis + " axis");
+                    throw new Exception("Unable to get home settings for " + axis + " axis");
 
                 // Calc standoff value in steps
                 home_settings.HomeDelta = Conversions.ConvertLengthDegToPositioner((float)standoffValue);
@@ -99,20 +99,20 @@ namespace _800RnB_Application
                 // Set home parameter
                 res = ximc.API.set_home_settings(deviceID, ref home_settings);
                 if (res != ximc.Result.ok)
-                    throw new Exception(String.Empty + "Unable to set home settings for " + axis + " axis");
+                    throw new Exception("Unable to set home settings for " + axis + " axis");
 
                 // This status is read only to check that the controller answers. The homing result
                 // is read again after the moves.
                 ximc.status_t _status = new ximc.status_t();
                 res = ximc.API.get_status(deviceID, ref _status);
                 if (res != ximc.Result.ok)
-                    throw new Exception(String.Empty + "Unable to get status of " + axis + " axis");
+                    throw new Exception("Unable to get status of " + axis + " axis");
 
                 // Get and check the edge settings
                 ximc.edges_settings_t axisEdgeSettings = new ximc.edges_settings_t();
                 res = ximc.API.get_edges_settings(deviceID, ref axisEdgeSettings);
                 if (res != ximc.Result.ok)
-                    throw new Exception(String.Empty + "Unable to get edge settings for " + axis + " axis");
+                    throw new Exception("Unable to get edge settings for " + axis + " axis");
 
                 // The left border is in controller steps, the same units as command_move, so no
                 // conversion is needed.
@@ -121,7 +121,7 @@ namespace _800RnB_Application
                 // Bring the axis to left border
                 res = ximc.API.command_move(deviceID, leftBorder, 0);
                 if (res != ximc.Result.ok)
-                    throw new Exception(String.Empty + "Error during movement command for " + axis + " axis");
+                    throw new Exception("Error during movement command for " + axis + " axis");
 
                 // Homing must not start while the move to the border is still running.
                 WaitForPositionerStop(deviceID);
@@ -129,7 +129,7 @@ namespace _800RnB_Application
                 // Implement home position
                 res = ximc.API.command_home(deviceID);
                 if (res != ximc.Result.ok)
-                    throw new Exception(String.Empty + "Error during homing command for " + axis + " axis");
+                    throw new Exception("Error during homing command for " + axis + " axis");
 
                 // The status below is only meaningful once the homing move has ended.
                 WaitForPositionerStop(deviceID);
@@ -157,7 +157,7 @@ namespace _800RnB_Application
                 // are restored.
                 res = ximc.API.get_status(deviceID, ref _status);
                 if (res != ximc.Result.ok)
-                    throw new Exception(String.Empty + "Unable to get status of " + axis + " axis");
+                    throw new Exception("Unable to get status of " + axis + " axis");
                 
                 // Recover original fast_home and u_fast_home
                 home_settings.FastHome = temp_FastHome;
@@ -167,12 +167,12 @@ namespace _800RnB_Application
                 res = ximc.API.set_home_settings(deviceID, ref home_settings);
 
                 if (res != ximc.Result.ok)
-                    throw new Exception(String.Empty + "Unable to set home settings for " + axis + " axis");
+                    throw new Exception("Unable to set home settings for " + axis + " axis");
 
                 // Set current position as zero
                 res = ximc.API.command_zero(deviceID);
                 if (res != ximc.Result.ok)
-                    throw new Exception(String.Empty + "Unable set current position to zero for " + axis + " axis");
+                    throw new Exception("Unable set current position to zero for " + axis + " axis");
                 
                 // Set original border limits
                 SetAxisBoundariesToOriginalLimits(axisSelection);
@@ -190,7 +190,7 @@ namespace _800RnB_Application
                     // roles the settings stay in the controller's working memory.
                     res = ximc.API.command_save_settings(deviceID);
                     if (res != ximc.Result.ok)
-                        throw new Exception(String.Empty + "Unable to save settings permanently for " + axis + " axis");
+                        throw new Exception("Unable to save settings permanently for " + axis + " axis");
                 }
             }
             catch (Exception ex)
@@ -263,7 +263,7 @@ namespace _800RnB_Application
             int pres_Velo = axisSelection == Axis.Elevation ? Definitions.PositionerLimits.ele_PRES_Velo : Definitions.PositionerLimits.azi_PRES_Velo;
             int pres_Acce = axisSelection == Axis.Elevation ? Definitions.PositionerLimits.ele_PRES_Acce : Definitions.PositionerLimits.azi_PRES_Acce;
             int pres_Dece = axisSelection == Axis.Elevation ? Definitions.PositionerLimits.ele_PRES_Dece : Definitions.PositionerLimits.azi_PRES_Dece;
-            String axis = axisSelection == Axis.Elevation ? String.Empty + "outer" : String.Empty + "inner";
+            String axis = axisSelection == Axis.Elevation ? "outer" : "inner";
 
             // The offset is reset before any controller write, so it is cleared even if a later
             // step throws.
@@ -279,18 +279,18 @@ namespace _800RnB_Application
 
                 res = ximc.API.set_entype_settings(deviceID, ref entype_settings);
                 if (res != ximc.Result.ok)
-                    throw new Exception(String.Empty + "Unable to set drive and engine type for " + axis + " axis");
+                    throw new Exception("Unable to set drive and engine type for " + axis + " axis");
 
                 var move_settings = new ximc.move_settings_t
                 {
-                    Speed = Conversions.ConvertVelocityDegPerSecToPositioner((float)pres_Velo),
-                    Accel = Conversions.ConvertAccelerationDegPerSec2ToPositioner((float)pres_Acce),
-                    Decel = Conversions.ConvertAccelerationDegPerSec2ToPositioner((float)pres_Dece)
+                    Speed = Conversions.ConvertVelocityDegPerSecToPositioner(pres_Velo),
+                    Accel = Conversions.ConvertAccelerationDegPerSec2ToPositioner(pres_Acce),
+                    Decel = Conversions.ConvertAccelerationDegPerSec2ToPositioner(pres_Dece)
                 };
 
                 res = ximc.API.set_move_settings(deviceID, ref move_settings);
                 if (res != ximc.Result.ok)
-                    throw new Exception(String.Empty + "Unable to set movement parameters for " + axis + " axis");
+                    throw new Exception("Unable to set movement parameters for " + axis + " axis");
 
                 ximc.engine_settings_t _engine = new ximc.engine_settings_t();
                 res = ximc.API.get_engine_settings(deviceID, ref _engine);
@@ -315,7 +315,7 @@ namespace _800RnB_Application
 
                 res = ximc.API.set_engine_settings(deviceID, ref engine_settings);
                 if (res != ximc.Result.ok)
-                    throw new Exception(String.Empty + "Unable to set engine setting for " + axis + " axis");
+                    throw new Exception("Unable to set engine setting for " + axis + " axis");
                 
                 // 4000 counts per turn against 200 full steps per revolution gives 20 counts per
                 // full step.
@@ -336,7 +336,7 @@ namespace _800RnB_Application
                 res = ximc.API.set_feedback_settings(deviceID, ref feedback_settings);
 
                 if (res != ximc.Result.ok)
-                    throw new Exception(String.Empty + "Unable to set feedback setting for " + axis + " axis");
+                    throw new Exception("Unable to set feedback setting for " + axis + " axis");
 
                 // Set original border limits
                 SetAxisBoundariesToOriginalLimits(axisSelection);
@@ -354,12 +354,12 @@ namespace _800RnB_Application
 
                 res = ximc.API.set_home_settings(deviceID, ref home_settings);
                 if (res != ximc.Result.ok)
-                    throw new Exception(String.Empty + "Unable to set homing parameters for " + axis + " axis");
+                    throw new Exception("Unable to set homing parameters for " + axis + " axis");
 
                 // Save parameters permanently
                 res = ximc.API.command_save_settings(deviceID);
                 if (res != ximc.Result.ok)
-                    throw new Exception(String.Empty + "Unable to save settings for " + axis + " axis");
+                    throw new Exception("Unable to save settings for " + axis + " axis");
             }
             catch (Exception ex)
             {
@@ -450,9 +450,9 @@ namespace _800RnB_Application
                 // Elevation Axis
                 var _move_ele_move_settings = new ximc.move_settings_t
                 {
-                    Speed = Conversions.ConvertVelocityDegPerSecToPositioner((float)Definitions.PositionerLimits.ele_PRES_Velo),
-                    Accel = Conversions.ConvertAccelerationDegPerSec2ToPositioner((float)Definitions.PositionerLimits.ele_PRES_Acce),
-                    Decel = Conversions.ConvertAccelerationDegPerSec2ToPositioner((float)Definitions.PositionerLimits.ele_PRES_Dece)
+                    Speed = Conversions.ConvertVelocityDegPerSecToPositioner(Definitions.PositionerLimits.ele_PRES_Velo),
+                    Accel = Conversions.ConvertAccelerationDegPerSec2ToPositioner(Definitions.PositionerLimits.ele_PRES_Acce),
+                    Decel = Conversions.ConvertAccelerationDegPerSec2ToPositioner(Definitions.PositionerLimits.ele_PRES_Dece)
                 };
 
                 res = ximc.API.set_move_settings(Definitions.elevation_device_id, ref _move_ele_move_settings);
@@ -483,7 +483,7 @@ namespace _800RnB_Application
                 ximc.set_position_calb_t _setPositionCalb = new ximc.set_position_calb_t
                 {
                     EncPosition = position_calbration.EncPosition - Conversions.ConvertLengthDegToPositioner(Definitions.elevation_last_offset),
-                    Position = position_calbration.Position + 0f - Conversions.ConvertLengthDegToPositioner(Definitions.elevation_last_offset)
+                    Position = position_calbration.Position - Conversions.ConvertLengthDegToPositioner(Definitions.elevation_last_offset)
                 };
 
                 res = ximc.API.set_position_calb(Definitions.elevation_device_id, ref _setPositionCalb, ref engineMict);
@@ -499,8 +499,8 @@ namespace _800RnB_Application
                                     | (uint)ximc.BorderFlags.BORDERS_SWAP_MISSET_DETECTION
                                     | (uint)ximc.BorderFlags.BORDER_STOP_RIGHT,
 
-                    LeftBorder = Conversions.ConvertLengthDegToPositioner((float)Definitions.PositionerLimits.eleNegBorder),
-                    RightBorder = Conversions.ConvertLengthDegToPositioner((float)Definitions.PositionerLimits.elePosBorder)
+                    LeftBorder = Conversions.ConvertLengthDegToPositioner(Definitions.PositionerLimits.eleNegBorder),
+                    RightBorder = Conversions.ConvertLengthDegToPositioner(Definitions.PositionerLimits.elePosBorder)
                 };
 
                 res = ximc.API.set_edges_settings(Definitions.elevation_device_id, ref _edgesSettings);
@@ -526,9 +526,9 @@ namespace _800RnB_Application
                 // Azimuth Axis
                 var _move_azi_move_settings = new ximc.move_settings_t
                 {
-                    Speed = Conversions.ConvertVelocityDegPerSecToPositioner((float)Definitions.PositionerLimits.azi_PRES_Velo),
-                    Accel = Conversions.ConvertAccelerationDegPerSec2ToPositioner((float)Definitions.PositionerLimits.azi_PRES_Acce),
-                    Decel = Conversions.ConvertAccelerationDegPerSec2ToPositioner((float)Definitions.PositionerLimits.azi_PRES_Dece)
+                    Speed = Conversions.ConvertVelocityDegPerSecToPositioner(Definitions.PositionerLimits.azi_PRES_Velo),
+                    Accel = Conversions.ConvertAccelerationDegPerSec2ToPositioner(Definitions.PositionerLimits.azi_PRES_Acce),
+                    Decel = Conversions.ConvertAccelerationDegPerSec2ToPositioner(Definitions.PositionerLimits.azi_PRES_Dece)
                 };
 
                 res = ximc.API.set_move_settings(Definitions.azimuth_device_id, ref _move_azi_move_settings);
@@ -551,7 +551,7 @@ namespace _800RnB_Application
                 ximc.set_position_calb_t _setPositionCalb = new ximc.set_position_calb_t
                 {
                     EncPosition = positionCalb.EncPosition - Conversions.ConvertLengthDegToPositioner(Definitions.azimuth_last_offset),
-                    Position = positionCalb.Position + 0f - Conversions.ConvertLengthDegToPositioner(Definitions.azimuth_last_offset)
+                    Position = positionCalb.Position - Conversions.ConvertLengthDegToPositioner(Definitions.azimuth_last_offset)
                 };
 
                 res = ximc.API.set_position_calb(Definitions.azimuth_device_id, ref _setPositionCalb, ref engineMicro2);
@@ -565,8 +565,8 @@ namespace _800RnB_Application
                                     | (uint)ximc.BorderFlags.BORDERS_SWAP_MISSET_DETECTION
                                     | (uint)ximc.BorderFlags.BORDER_STOP_RIGHT,
 
-                    LeftBorder = Conversions.ConvertLengthDegToPositioner((float)Definitions.PositionerLimits.aziNegBorder),
-                    RightBorder = Conversions.ConvertLengthDegToPositioner((float)Definitions.PositionerLimits.aziPosBorder),
+                    LeftBorder = Conversions.ConvertLengthDegToPositioner(Definitions.PositionerLimits.aziNegBorder),
+                    RightBorder = Conversions.ConvertLengthDegToPositioner(Definitions.PositionerLimits.aziPosBorder),
                 };
 
                 res = ximc.API.set_edges_settings(Definitions.azimuth_device_id, ref _edgesSettings);
@@ -674,8 +674,7 @@ namespace _800RnB_Application
                 }
 
                 lbAxisSerialnumber.Text = tbPositionerSerial.Text;
-                var ternarystring = positionerAbbr;
-                Text = " Bellefen & Prisator ATS800RnB Positioner CATR-" + ternarystring;
+                Text = " Bellefen & Prisator ATS800RnB Positioner CATR-" + positionerAbbr;
 
                 // The factory reset runs after the type is set, so its type-specific direction
                 // branches use the new value.

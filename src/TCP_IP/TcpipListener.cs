@@ -103,7 +103,7 @@ namespace _800RnB_Application.TCP_IP
                 byte[] dataBuf = new byte[received];
                 Array.Copy(buffer, dataBuf, received);
                 string textReceived = Encoding.ASCII.GetString(dataBuf);
-                if (String.IsNullOrEmpty(textReceived) || textReceived.Length < 1)
+                if (String.IsNullOrEmpty(textReceived))
                 {
                     socket.BeginReceive(buffer, 0, buffer.Length, SocketFlags.None, result => ReceiveCallback(result, buffer), socket);
                     return;

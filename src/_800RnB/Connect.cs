@@ -55,7 +55,7 @@ namespace _800RnB_Application._800RnB
                 {
                     Definitions.azimuth_device_id = selected_device_ID[0];
                     Definitions.elevation_device_id = selected_device_ID[1];
-                    Definitions.Positioner = Definitions.PositionerType.Undefined; ;
+                    Definitions.Positioner = Definitions.PositionerType.Undefined;
                     Definitions.PositionerLimits = new PttrLimits();
                     return "done";
                 }
@@ -67,7 +67,7 @@ namespace _800RnB_Application._800RnB
                     {
                         Definitions.elevation_device_id = selected_device_ID[0];
                         Definitions.azimuth_device_id = selected_device_ID[1];
-                        Definitions.Positioner = Definitions.PositionerType.PTTR; ;
+                        Definitions.Positioner = Definitions.PositionerType.PTTR;
                         Definitions.PositionerLimits = new PttrLimits();
                         return "done";
                     }
@@ -80,7 +80,7 @@ namespace _800RnB_Application._800RnB
                     {
                         Definitions.azimuth_device_id = selected_device_ID[0];
                         Definitions.elevation_device_id = selected_device_ID[1];
-                        Definitions.Positioner = Definitions.PositionerType.PTTR; ;
+                        Definitions.Positioner = Definitions.PositionerType.PTTR;
                         Definitions.PositionerLimits = new PttrLimits();
                         return "done";
                     }
@@ -94,7 +94,7 @@ namespace _800RnB_Application._800RnB
                     {
                         Definitions.elevation_device_id = selected_device_ID[0];
                         Definitions.azimuth_device_id = selected_device_ID[1];
-                        Definitions.Positioner = Definitions.PositionerType.P3DR; ;
+                        Definitions.Positioner = Definitions.PositionerType.P3DR;
                         Definitions.PositionerLimits = new P3drLimits();
                         return "done";
                     }
@@ -107,7 +107,7 @@ namespace _800RnB_Application._800RnB
                     {
                         Definitions.azimuth_device_id = selected_device_ID[0];
                         Definitions.elevation_device_id = selected_device_ID[1];
-                        Definitions.Positioner = Definitions.PositionerType.P3DR; ;
+                        Definitions.Positioner = Definitions.PositionerType.P3DR;
                         Definitions.PositionerLimits = new P3drLimits();
                         return "done";
                     }
@@ -121,7 +121,7 @@ namespace _800RnB_Application._800RnB
                     {
                         Definitions.elevation_device_id = selected_device_ID[0];
                         Definitions.azimuth_device_id = selected_device_ID[1];
-                        Definitions.Positioner = Definitions.PositionerType.P3DB; ;
+                        Definitions.Positioner = Definitions.PositionerType.P3DB;
                         Definitions.PositionerLimits = new P3dbLimits();
                         return "done";
                     }
@@ -134,7 +134,7 @@ namespace _800RnB_Application._800RnB
                     {
                         Definitions.azimuth_device_id = selected_device_ID[0];
                         Definitions.elevation_device_id = selected_device_ID[1];
-                        Definitions.Positioner = Definitions.PositionerType.P3DB; ;
+                        Definitions.Positioner = Definitions.PositionerType.P3DB;
                         Definitions.PositionerLimits = new P3dbLimits();
                         return "done";
                     }

@@ -107,7 +107,7 @@ namespace _800RnB_Application._800RnB
                     if (words[2] != "OFFS")
                     {
                         setting_value
-                        = (int)Math.Round((double)(Conversions.ConvertStringToSingle(words[3])), 3);
+                        = (int)Math.Round(Conversions.ConvertStringToSingle(words[3]), 3);
                     }
                     else
                     {
@@ -245,7 +245,7 @@ namespace _800RnB_Application._800RnB
                             pos_axis_inner = string.Format("{0:0.00}", Conversions.ConvertPositionerLengthToDeg(inner_axis_status.CurPosition));
                             // Treats these MvCmdSts values as moving in the status report.
                             // SENS:*:BUSY? checks only 129, so the two queries can disagree.
-                            if ((int)inner_axis_status.MvCmdSts == 129 || (int)inner_axis_status.MvCmdSts == 131 || (int)inner_axis_status.MvCmdSts == 132)
+                            if (inner_axis_status.MvCmdSts == 129 || inner_axis_status.MvCmdSts == 131 || inner_axis_status.MvCmdSts == 132)
                             {
                                 result_inner = ", 1";
                             }
@@ -357,7 +357,7 @@ namespace _800RnB_Application._800RnB
                             if (ximc.API.get_status(Definitions.azimuth_device_id, ref inner_axis_status) != ximc.Result.ok)
                                 throw new Exception("Q Inner Axis status update ");
                             result_inner
-                            = (int)inner_axis_status.MvCmdSts == 129 ? "1" : "0";
+                            = inner_axis_status.MvCmdSts == 129 ? "1" : "0";
                             return result_inner;
                         }
                         else if (words[2] == "POS?")
@@ -377,7 +377,7 @@ namespace _800RnB_Application._800RnB
                                 throw new Exception("Q Outer Axis status update ");
 
                             result_outer
-                            = (int)outer_axis_status.MvCmdSts == 129 ? "1" : "0";
+                            = outer_axis_status.MvCmdSts == 129 ? "1" : "0";
                             return result_outer;
                         }
                         else if (words[2] == "POS?")
