@@ -132,7 +132,7 @@ namespace _800RnB_Application
                     throw new Exception("Unable to query status");
                 }
 
-                if ((myStatus.MvCmdSts & 128u) == 0)
+                if ((myStatus.MvCmdSts & (uint)PositionerState.MVCMD_RUNNING) == 0)
                 {
                     isStopped = false;
                 }

@@ -97,9 +97,10 @@ namespace _800RnB_Application
 
                 // get current setting
                 ximc.calibration_t calb = default(ximc.calibration_t);
-                // MicrostepMode 9 with A = 1 is the calibration passed to get_position_calb here;
-                // the same pair is passed to set_position_calb below, so both calls use one scale.
-                calb.MicrostepMode = 9;
+                // MICROSTEP_MODE_FRAC_256 with A = 1 is the calibration passed to
+                // get_position_calb here; the same pair is passed to set_position_calb below, so
+                // both calls use one scale.
+                calb.MicrostepMode = (uint)ximc.MicrostepMode.MICROSTEP_MODE_FRAC_256;
                 calb.A = 1;
 
                 ximc.get_position_calb_t position = default(ximc.get_position_calb_t);
@@ -119,7 +120,7 @@ namespace _800RnB_Application
 
                 // get calibration settings structure
                 ximc.calibration_t calb2 = default(ximc.calibration_t);
-                calb2.MicrostepMode = 9;
+                calb2.MicrostepMode = (uint)ximc.MicrostepMode.MICROSTEP_MODE_FRAC_256;
                 calb2.A = 1;
                 // set settings
                 res = ximc.API.set_position_calb(Definitions.elevation_device_id, ref position_calb, ref calb2);
@@ -248,7 +249,7 @@ namespace _800RnB_Application
 
                 // get current setting
                 ximc.calibration_t calb = default(ximc.calibration_t);
-                calb.MicrostepMode = 9;
+                calb.MicrostepMode = (uint)ximc.MicrostepMode.MICROSTEP_MODE_FRAC_256;
                 calb.A = 1;
 
                 ximc.get_position_calb_t position = default(ximc.get_position_calb_t);
@@ -264,7 +265,7 @@ namespace _800RnB_Application
                 position_calb.Position = position.Position + Conversions.ConvertLengthDegToPositioner(this.tbTxtAzimuthOffset.Text) - Conversions.ConvertLengthDegToPositioner(Definitions.azimuth_last_offset);
                 // get calibration settings structure
                 ximc.calibration_t calb2 = default(ximc.calibration_t);
-                calb2.MicrostepMode = 9;
+                calb2.MicrostepMode = (uint)ximc.MicrostepMode.MICROSTEP_MODE_FRAC_256;
                 calb2.A = 1;
                 // set settings
                 res = ximc.API.set_position_calb(Definitions.azimuth_device_id, ref position_calb, ref calb2);
@@ -596,10 +597,10 @@ namespace _800RnB_Application
                 // succeeds or fails.
                 uint temp_FastHome = homeSettings.FastHome;
                 uint temp_uFastHome = homeSettings.uFastHome;
-                // FastHome is replaced with 100 only when flag 4 was set in the stored HomeFlags;
-                // flag 4 is then cleared below, so this check has to read the flags before they
-                // are rebuilt.
-                if ((homeSettings.HomeFlags & 4u) != 0u)
+                // FastHome is replaced with 100 only when HOME_MV_SEC_EN was set in the stored
+                // HomeFlags; that flag is then cleared below, so this check has to read the flags
+                // before they are rebuilt.
+                if ((homeSettings.HomeFlags & (uint)ximc.HomeFlags.HOME_MV_SEC_EN) != 0u)
                 {
                     homeSettings.FastHome = 100u;
                     homeSettings.uFastHome = 0u;
@@ -607,15 +608,15 @@ namespace _800RnB_Application
                 // HomeFlags are rebuilt from zero so the homing run depends only on the bits set
                 // here, whatever was stored before.
                 homeSettings.HomeFlags = 0U;
-                homeSettings.HomeFlags |= 0x30U;
-                homeSettings.HomeFlags |= 0x100U;
-                homeSettings.HomeFlags &= ~0x01U;
-                homeSettings.HomeFlags &= ~0x04U;
-                // Only the azimuth axis of a P3DR positioner gets bit 0x1 set again after it is
-                // cleared above; every other axis homes with bit 0x1 clear.
+                homeSettings.HomeFlags |= (uint)ximc.HomeFlags.HOME_STOP_FIRST_LIM;
+                homeSettings.HomeFlags |= (uint)ximc.HomeFlags.HOME_USE_FAST;
+                homeSettings.HomeFlags &= ~(uint)ximc.HomeFlags.HOME_DIR_FIRST;
+                homeSettings.HomeFlags &= ~(uint)ximc.HomeFlags.HOME_MV_SEC_EN;
+                // Only the azimuth axis of a P3DR positioner gets HOME_DIR_FIRST set again after
+                // it is cleared above; every other axis homes with it clear.
                 if (Definitions.Positioner.Equals(Definitions.PositionerType.P3DR) && axisSelection.Equals(Axis.Azimuth))
                 {
-                    homeSettings.HomeFlags |= 0x1U;
+                    homeSettings.HomeFlags |= (uint)ximc.HomeFlags.HOME_DIR_FIRST;
                 }
                 res = ximc.API.set_home_settings(deviceId, ref homeSettings);
                 if (res != ximc.Result.ok)
@@ -671,10 +672,10 @@ namespace _800RnB_Application
                 {
                     throw new Exception("Unable to get status of " + axisText + " axis");
                 }
-                // Any end state other than 0x06 counts as failed homing; the saved FastHome values
-                // go back to the controller before the exception so the temporary value of 100
-                // does not stay.
-                if (this.status.MvCmdSts != 0x06)
+                // Any end state other than MVCMD_HOME counts as failed homing; the saved FastHome
+                // values go back to the controller before the exception so the temporary value of
+                // 100 does not stay.
+                if (this.status.MvCmdSts != (uint)ximc.MvcmdStatus.MVCMD_HOME)
                 {
                     homeSettings.FastHome = temp_FastHome;
                     homeSettings.uFastHome = temp_uFastHome;
