@@ -120,10 +120,10 @@ namespace _800RnB_Application
 
         private void WaitForPositionerStop(int axisId)
         {
-            bool isStopped = true;
+            bool isMoving = true;
             ximc.status_t myStatus = new ximc.status_t();
 
-            while (isStopped)
+            while (isMoving)
             {
                 res = ximc.API.get_status(axisId, ref myStatus);
 
@@ -134,7 +134,7 @@ namespace _800RnB_Application
 
                 if ((myStatus.MvCmdSts & (uint)PositionerState.MVCMD_RUNNING) == 0)
                 {
-                    isStopped = false;
+                    isMoving = false;
                 }
 
                 System.Windows.Forms.Application.DoEvents();
@@ -165,18 +165,18 @@ namespace _800RnB_Application
 
         private void EnableJoystick()
         {
-            ximc.move_settings_t outerAxisMvSettings = new ximc.move_settings_t();
-            res = ximc.API.get_move_settings(Definitions.azimuth_device_id, ref outerAxisMvSettings);
+            ximc.move_settings_t innerAxisMvSettings = new ximc.move_settings_t();
+            res = ximc.API.get_move_settings(Definitions.azimuth_device_id, ref innerAxisMvSettings);
             if (res != ximc.Result.ok)
                 throw new Exception("Retrieving inner axis settings failed");
 
-            ximc.move_settings_t innerAxisMvSettings = new ximc.move_settings_t();
-            res = ximc.API.get_move_settings(Definitions.elevation_device_id, ref innerAxisMvSettings);
+            ximc.move_settings_t outerAxisMvSettings = new ximc.move_settings_t();
+            res = ximc.API.get_move_settings(Definitions.elevation_device_id, ref outerAxisMvSettings);
             if (res != ximc.Result.ok)
                 throw new Exception("Retrieving outer axis settings failed");
 
-            uint innerAxisMaxSpeed = innerAxisMvSettings.Speed;
             uint outerAxisMaxSpeed = outerAxisMvSettings.Speed;
+            uint innerAxisMaxSpeed = innerAxisMvSettings.Speed;
 
             // set GUI to joystick mode
             SetControlsToJoystickMode(true);
@@ -194,11 +194,11 @@ namespace _800RnB_Application
             // enable joystick
             innerAxisContrSettings.Flags = 1u;
             innerAxisContrSettings.MaxSpeed =
-                new uint[] { outerAxisMaxSpeed, outerAxisMaxSpeed, outerAxisMaxSpeed, 0, 0, 0, 0, 0, 0, 0 };
+                new uint[] { innerAxisMaxSpeed, innerAxisMaxSpeed, innerAxisMaxSpeed, 0, 0, 0, 0, 0, 0, 0 };
 
             outerAxisContrSettings.Flags = 1u;
             outerAxisContrSettings.MaxSpeed =
-                new uint[] { innerAxisMaxSpeed, innerAxisMaxSpeed, innerAxisMaxSpeed, 0, 0, 0, 0, 0, 0, 0 };
+                new uint[] { outerAxisMaxSpeed, outerAxisMaxSpeed, outerAxisMaxSpeed, 0, 0, 0, 0, 0, 0, 0 };
 
             // write control settings for inner axis into device
             res = ximc.API.set_control_settings(Definitions.azimuth_device_id, ref innerAxisContrSettings);
@@ -272,15 +272,15 @@ namespace _800RnB_Application
             {
                 try
                 {
-                    ximc.joystick_settings_t joySettingsRstlt = new ximc.joystick_settings_t();
-                    joySettingsRstlt.JoyLowEnd = Convert.ToUInt32(tbJoyEleLowEnd.Text, Invariant);
-                    joySettingsRstlt.JoyCenter = Convert.ToUInt32(tbJoyEleCenter.Text, Invariant);
-                    joySettingsRstlt.JoyHighEnd = Convert.ToUInt32(tbJoyEleHighEnd.Text, Invariant);
-                    joySettingsRstlt.DeadZone = Convert.ToUInt32(tbJoyEleDeadZone.Text, Invariant);
-                    joySettingsRstlt.ExpFactor = Convert.ToUInt32(tbJoyEleExpFac.Text, Invariant);
-                    joySettingsRstlt.JoyFlags = cbJoyEleReversedDir.Checked ? joySettingsRstlt.JoyFlags | 1 : joySettingsRstlt.JoyFlags & 0xFFFFFFFE;
+                    ximc.joystick_settings_t joySettings = new ximc.joystick_settings_t();
+                    joySettings.JoyLowEnd = Convert.ToUInt32(tbJoyEleLowEnd.Text, Invariant);
+                    joySettings.JoyCenter = Convert.ToUInt32(tbJoyEleCenter.Text, Invariant);
+                    joySettings.JoyHighEnd = Convert.ToUInt32(tbJoyEleHighEnd.Text, Invariant);
+                    joySettings.DeadZone = Convert.ToUInt32(tbJoyEleDeadZone.Text, Invariant);
+                    joySettings.ExpFactor = Convert.ToUInt32(tbJoyEleExpFac.Text, Invariant);
+                    joySettings.JoyFlags = cbJoyEleReversedDir.Checked ? joySettings.JoyFlags | 1 : joySettings.JoyFlags & 0xFFFFFFFE;
 
-                    res = ximc.API.set_joystick_settings(Definitions.elevation_device_id, ref joySettingsRstlt);
+                    res = ximc.API.set_joystick_settings(Definitions.elevation_device_id, ref joySettings);
                     if (res != ximc.Result.ok)
                         throw new Exception("Could not set joystick settings for outer axis");
 
@@ -293,10 +293,10 @@ namespace _800RnB_Application
             }
             else
             {
-                ximc.joystick_settings_t joySettingsRstlt;
-                if (ExtractJoystickSettingsFromConfigFile(tbJoyEleFilePath.Text, out joySettingsRstlt))
+                ximc.joystick_settings_t joySettings;
+                if (ExtractJoystickSettingsFromConfigFile(tbJoyEleFilePath.Text, out joySettings))
                 {
-                    res = ximc.API.set_joystick_settings(Definitions.elevation_device_id, ref joySettingsRstlt);
+                    res = ximc.API.set_joystick_settings(Definitions.elevation_device_id, ref joySettings);
                     if (res != ximc.Result.ok)
                         throw new Exception("Could not set joystick settings for outer axis");
                 }
@@ -315,15 +315,15 @@ namespace _800RnB_Application
             {
                 try
                 {
-                    ximc.joystick_settings_t joySettingsRstlt = new ximc.joystick_settings_t();
-                    joySettingsRstlt.JoyLowEnd = Convert.ToUInt32(tbJoyAziLowEnd.Text, Invariant);
-                    joySettingsRstlt.JoyCenter = Convert.ToUInt32(tbJoyAziCenter.Text, Invariant);
-                    joySettingsRstlt.JoyHighEnd = Convert.ToUInt32(tbJoyAziHighEnd.Text, Invariant);
-                    joySettingsRstlt.DeadZone = Convert.ToUInt32(tbJoyAziDeadZone.Text, Invariant);
-                    joySettingsRstlt.ExpFactor = Convert.ToUInt32(tbJoyAziExpFac.Text, Invariant);
-                    joySettingsRstlt.JoyFlags = cbJoyAziReversedDir.Checked ? joySettingsRstlt.JoyFlags | 1 : joySettingsRstlt.JoyFlags & 0xFFFFFFFE;
+                    ximc.joystick_settings_t joySettings = new ximc.joystick_settings_t();
+                    joySettings.JoyLowEnd = Convert.ToUInt32(tbJoyAziLowEnd.Text, Invariant);
+                    joySettings.JoyCenter = Convert.ToUInt32(tbJoyAziCenter.Text, Invariant);
+                    joySettings.JoyHighEnd = Convert.ToUInt32(tbJoyAziHighEnd.Text, Invariant);
+                    joySettings.DeadZone = Convert.ToUInt32(tbJoyAziDeadZone.Text, Invariant);
+                    joySettings.ExpFactor = Convert.ToUInt32(tbJoyAziExpFac.Text, Invariant);
+                    joySettings.JoyFlags = cbJoyAziReversedDir.Checked ? joySettings.JoyFlags | 1 : joySettings.JoyFlags & 0xFFFFFFFE;
 
-                    res = ximc.API.set_joystick_settings(Definitions.azimuth_device_id, ref joySettingsRstlt);
+                    res = ximc.API.set_joystick_settings(Definitions.azimuth_device_id, ref joySettings);
                     if (res != ximc.Result.ok)
                         throw new Exception("Could not set joystick settings for inner axis");
 
@@ -336,10 +336,10 @@ namespace _800RnB_Application
             }
             else
             {
-                ximc.joystick_settings_t joySettingsRstlt;
-                if (ExtractJoystickSettingsFromConfigFile(tbJoyAziFilePath.Text, out joySettingsRstlt))
+                ximc.joystick_settings_t joySettings;
+                if (ExtractJoystickSettingsFromConfigFile(tbJoyAziFilePath.Text, out joySettings))
                 {
-                    res = ximc.API.set_joystick_settings(Definitions.azimuth_device_id, ref joySettingsRstlt);
+                    res = ximc.API.set_joystick_settings(Definitions.azimuth_device_id, ref joySettings);
                     if (res != ximc.Result.ok)
                         throw new Exception("Could not set joystick settings for inner axis");
                 }
@@ -650,23 +650,23 @@ namespace _800RnB_Application
 
             Text = " Bellefen & Prisator ATS800RnB Positioner CATR-" + positionerName;
 
-            var aziGroupBoxText = Definitions.Positioner.Equals(Definitions.PositionerType.P3DR) ? "Elevation" : "Outer Axis";
-            var elePosGroupBoxText = Definitions.Positioner.Equals(Definitions.PositionerType.P3DR) ? "Azimuth" : "Inner Axis";
+            var eleGroupBoxText = Definitions.Positioner.Equals(Definitions.PositionerType.P3DR) ? "Elevation" : "Outer Axis";
+            var aziGroupBoxText = Definitions.Positioner.Equals(Definitions.PositionerType.P3DR) ? "Azimuth" : "Inner Axis";
 
-            gbControlAzimuth.Text = elePosGroupBoxText;
-            gbControlElevation.Text = aziGroupBoxText;
+            gbControlAzimuth.Text = aziGroupBoxText;
+            gbControlElevation.Text = eleGroupBoxText;
 
-            gbHomeAzimuth.Text = elePosGroupBoxText;
-            gbHomeElevation.Text = aziGroupBoxText;
+            gbHomeAzimuth.Text = aziGroupBoxText;
+            gbHomeElevation.Text = eleGroupBoxText;
 
-            gbSettingAzimuth.Text = elePosGroupBoxText;
-            gbSettingElevation.Text = aziGroupBoxText;
+            gbSettingAzimuth.Text = aziGroupBoxText;
+            gbSettingElevation.Text = eleGroupBoxText;
 
-            gbJoystickAzimuth.Text = elePosGroupBoxText;
-            gbJoystickElevation.Text = aziGroupBoxText;
+            gbJoystickAzimuth.Text = aziGroupBoxText;
+            gbJoystickElevation.Text = eleGroupBoxText;
 
-            lbAbsAzimuth.Text = elePosGroupBoxText;
-            lbAbsElevation.Text = aziGroupBoxText;
+            lbAbsAzimuth.Text = aziGroupBoxText;
+            lbAbsElevation.Text = eleGroupBoxText;
         }
 
         private void ResetOffset(Axis axis)
@@ -1464,7 +1464,7 @@ namespace _800RnB_Application
             this.tbDefaultAziStepSize.Name = "tbDefaultAziStepSize";
             this.tbDefaultAziStepSize.Size = new System.Drawing.Size(80, 20);
             this.tbDefaultAziStepSize.TabIndex = 11;
-            this.tbDefaultAziStepSize.TextChanged += new System.EventHandler(this.btnAziStepSize_TextChanged);
+            this.tbDefaultAziStepSize.TextChanged += new System.EventHandler(this.tbDefaultAziStepSize_TextChanged);
             // 
             // lbAziLimitStep
             // 
@@ -1659,7 +1659,7 @@ namespace _800RnB_Application
             this.tbDefaultEleStep.Name = "tbDefaultEleStep";
             this.tbDefaultEleStep.Size = new System.Drawing.Size(80, 20);
             this.tbDefaultEleStep.TabIndex = 11;
-            this.tbDefaultEleStep.TextChanged += new System.EventHandler(this.tbEleStep_TextChanged);
+            this.tbDefaultEleStep.TextChanged += new System.EventHandler(this.tbDefaultEleStep_TextChanged);
             // 
             // lbEleLimitStep
             // 

@@ -723,9 +723,8 @@ namespace _800RnB_Application
             CheckTextBoxForPositiveDecimalInput(tbEleDece);
         }
 
-        private void tbEleStep_TextChanged(object sender, EventArgs e)
+        private void tbDefaultEleStep_TextChanged(object sender, EventArgs e)
         {
-            // This handler validates tbDefaultEleStep, not the box its name suggests.
             CheckTextBoxForPositiveDecimalInput(tbDefaultEleStep);
         }
 
@@ -744,10 +743,8 @@ namespace _800RnB_Application
             CheckTextBoxForPositiveDecimalInput(tbAziDece);
         }
 
-        private void btnAziStepSize_TextChanged(object sender, EventArgs e)
+        private void tbDefaultAziStepSize_TextChanged(object sender, EventArgs e)
         {
-            // This handler validates tbDefaultAziStepSize, the default step box on the settings
-            // panel.
             CheckTextBoxForPositiveDecimalInput(tbDefaultAziStepSize);
         }
     }

@@ -574,7 +574,7 @@ namespace _800RnB_Application
                     throw new Exception("Error during command to stop " + axisText + " axis");
                 }
                 ximc.home_settings_t homeSettings = default(ximc.home_settings_t);
-                // First zero: the position read later as InitalPosition is taken relative to this,
+                // First zero: the position read later as InitialPosition is taken relative to this,
                 // so the spot the operator chose reads 0 while the delta is measured.
                 this.res = ximc.API.command_zero(deviceId);
                 if (this.res != ximc.Result.ok)
@@ -630,8 +630,8 @@ namespace _800RnB_Application
                 }
                 // Position right after the first zero, normally 0 steps, 0 microsteps; it is both
                 // the target of the return move and the base for HomeDelta.
-                int InitalPosition = this.status.CurPosition;
-                int InitaluPosition = this.status.uCurPosition;
+                int InitialPosition = this.status.CurPosition;
+                int InitialuPosition = this.status.uCurPosition;
 
                 ximc.edges_settings_t edges_settings = default(ximc.edges_settings_t);
                 this.res = ximc.API.get_edges_settings(deviceId, ref edges_settings);
@@ -692,8 +692,8 @@ namespace _800RnB_Application
                 // HomeDelta is the distance from home back to the zero point. Example: initial 0,
                 // home at -12000 steps gives HomeDelta = 0 - (-12000) = 12000, so a later homing
                 // run ends at this spot.
-                homeSettings.HomeDelta = InitalPosition - HomePosition;
-                homeSettings.uHomeDelta = InitaluPosition - HomeuPosition;
+                homeSettings.HomeDelta = InitialPosition - HomePosition;
+                homeSettings.uHomeDelta = InitialuPosition - HomeuPosition;
                 homeSettings.FastHome = temp_FastHome;
                 homeSettings.uFastHome = temp_uFastHome;
                 this.res = ximc.API.set_home_settings(deviceId, ref homeSettings);
@@ -704,7 +704,7 @@ namespace _800RnB_Application
                 // Moves back to the spot recorded before homing; the loop below waits while
                 // MvCmdSts reads 0x81, and any end state other than 0x01 counts as a failed
                 // return.
-                this.res = ximc.API.command_move(deviceId, InitalPosition, InitaluPosition);
+                this.res = ximc.API.command_move(deviceId, InitialPosition, InitialuPosition);
                 if (res != ximc.Result.ok)
                 {
                     throw new Exception("Error during move command for " + axisText + " axis");

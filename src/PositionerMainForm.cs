@@ -250,10 +250,10 @@ namespace _800RnB_Application
         /// <summary>
         /// When true, the next azimuth status-read failure is shown and written to the error
         /// file. It is cleared after one write and set again after a successful azimuth read;
-        /// csv_Write_Outer does the same for the outer axis.
+        /// logElevationStatusError does the same for the outer axis.
         /// </summary>
-        public bool csv_Write = true;                           //For updating the csv file from Timer1_Tick (Every 180 milli seconds)
-        public bool csv_Write_Outer = true;
+        public bool logAzimuthStatusError = true;               //For logging a status read failure from timer1_Tick (every 180 milli seconds)
+        public bool logElevationStatusError = true;
         private System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();       //Declaraion Timer variable
         /// <summary>
         /// The "Connecting" dialog shown while the device search runs. It is shown in
@@ -552,20 +552,20 @@ namespace _800RnB_Application
                 }
                 // A successful read re-arms logging. Together with the check in the catch block, a
                 // lasting failure is shown and logged once per outage rather than every 180 ms.
-                csv_Write = true;
+                logAzimuthStatusError = true;
             }
             #region Catch Block
             catch (Exception ex)                //Catch Block
             {
-                //Csv File update ( Error description thru StreamWriter)
-                if (csv_Write)
+                //Error log update (error description through StreamWriter)
+                if (logAzimuthStatusError)
                 {
                     HandleAzimuthCtrlError(ex);
                     using (StreamWriter write = new StreamWriter(Definitions.file_path, true))
                     {
                         write.WriteLine("DATE AND TIME\t\t: " + DateTime.Now + "\nERROR DESCRIPTION\t: " + ex.Message + "\nTRACE(SERVICE PRESONNEL):" + ex.StackTrace + "\n______________");
                     }
-                    csv_Write = false;
+                    logAzimuthStatusError = false;
                 }
             }
             #endregion
@@ -603,18 +603,18 @@ namespace _800RnB_Application
                 }
                 // Each axis re-arms only its own flag, so an axis that keeps failing is logged
                 // once per outage whatever the other axis does.
-                csv_Write_Outer = true;
+                logElevationStatusError = true;
             }
             catch (Exception ex)
             {
-                if (csv_Write_Outer)
+                if (logElevationStatusError)
                 {
                     HandleElevationCtrlError(ex);
                     using (StreamWriter write = new StreamWriter(Definitions.file_path, true))
                     {
                         write.WriteLine("DATE AND TIME\t\t: " + DateTime.Now + "\nERROR DESCRIPTION\t: " + ex.Message + "\nTRACE(SERVICE PRESONNEL):" + ex.StackTrace + "\n______________");
                     }
-                    csv_Write_Outer = false;
+                    logElevationStatusError = false;
                 }
             }
             #endregion

@@ -448,14 +448,14 @@ namespace _800RnB_Application
             try
             {
                 // Elevation Axis
-                var _move_ele_move_settings = new ximc.move_settings_t
+                var ele_move_settings = new ximc.move_settings_t
                 {
                     Speed = Conversions.ConvertVelocityDegPerSecToPositioner(Definitions.PositionerLimits.ele_PRES_Velo),
                     Accel = Conversions.ConvertAccelerationDegPerSec2ToPositioner(Definitions.PositionerLimits.ele_PRES_Acce),
                     Decel = Conversions.ConvertAccelerationDegPerSec2ToPositioner(Definitions.PositionerLimits.ele_PRES_Dece)
                 };
 
-                res = ximc.API.set_move_settings(Definitions.elevation_device_id, ref _move_ele_move_settings);
+                res = ximc.API.set_move_settings(Definitions.elevation_device_id, ref ele_move_settings);
                 if (res != ximc.Result.ok)
                     throw new Exception("Unable to set predefined values to \nouter axis");
 
@@ -464,16 +464,16 @@ namespace _800RnB_Application
                 tbDefaultEleStep.Text = Definitions.PositionerLimits.ele_PRES_stepsize.ToString("F2", Invariant);
                 tbElevationStepSize.Text = Definitions.PositionerLimits.ele_PRES_stepsize.ToString("F2", Invariant);
 
-                ximc.get_position_calb_t position_calbration;
+                ximc.get_position_calb_t position_calibration;
                 // The calibration uses 1/256 microsteps and A = 1.0, so the positions read and
                 // written here are in steps and are not scaled.
-                ximc.calibration_t engineMict = new ximc.calibration_t
+                ximc.calibration_t calibration = new ximc.calibration_t
                 {
                     MicrostepMode = (uint)ximc.MicrostepMode.MICROSTEP_MODE_FRAC_256,
                     A = 1.0
                 };
 
-                res = ximc.API.get_position_calb(Definitions.elevation_device_id, out position_calbration, ref engineMict);
+                res = ximc.API.get_position_calb(Definitions.elevation_device_id, out position_calibration, ref calibration);
                 if (res != ximc.Result.ok)
                     throw new Exception("Unable to get positional settings");
 
@@ -482,11 +482,11 @@ namespace _800RnB_Application
                 // amount, so they stay consistent with each other.
                 ximc.set_position_calb_t _setPositionCalb = new ximc.set_position_calb_t
                 {
-                    EncPosition = position_calbration.EncPosition - Conversions.ConvertLengthDegToPositioner(Definitions.elevation_last_offset),
-                    Position = position_calbration.Position - Conversions.ConvertLengthDegToPositioner(Definitions.elevation_last_offset)
+                    EncPosition = position_calibration.EncPosition - Conversions.ConvertLengthDegToPositioner(Definitions.elevation_last_offset),
+                    Position = position_calibration.Position - Conversions.ConvertLengthDegToPositioner(Definitions.elevation_last_offset)
                 };
 
-                res = ximc.API.set_position_calb(Definitions.elevation_device_id, ref _setPositionCalb, ref engineMict);
+                res = ximc.API.set_position_calb(Definitions.elevation_device_id, ref _setPositionCalb, ref calibration);
                 if (res != ximc.Result.ok)
                     throw new Exception("Unable to set positional settings setting ");
 
@@ -524,27 +524,27 @@ namespace _800RnB_Application
             try
             {
                 // Azimuth Axis
-                var _move_azi_move_settings = new ximc.move_settings_t
+                var azi_move_settings = new ximc.move_settings_t
                 {
                     Speed = Conversions.ConvertVelocityDegPerSecToPositioner(Definitions.PositionerLimits.azi_PRES_Velo),
                     Accel = Conversions.ConvertAccelerationDegPerSec2ToPositioner(Definitions.PositionerLimits.azi_PRES_Acce),
                     Decel = Conversions.ConvertAccelerationDegPerSec2ToPositioner(Definitions.PositionerLimits.azi_PRES_Dece)
                 };
 
-                res = ximc.API.set_move_settings(Definitions.azimuth_device_id, ref _move_azi_move_settings);
+                res = ximc.API.set_move_settings(Definitions.azimuth_device_id, ref azi_move_settings);
                 if (res != ximc.Result.ok)
                     throw new Exception("Unable to set predefined values to \nouter axis");
 
                 tbDefaultAziStepSize.Text = Definitions.PositionerLimits.azi_PRES_stepsize.ToString("F2", Invariant);
                 tbAzimuthStepSize.Text = Definitions.PositionerLimits.azi_PRES_stepsize.ToString("F2", Invariant);
 
-                ximc.calibration_t engineMicro2 = new ximc.calibration_t
+                ximc.calibration_t calibration = new ximc.calibration_t
                 {
                     MicrostepMode = (uint)ximc.MicrostepMode.MICROSTEP_MODE_FRAC_256,
                     A = 1.0
                 };
 
-                res = ximc.API.get_position_calb(Definitions.azimuth_device_id, out positionCalb, ref engineMicro2);
+                res = ximc.API.get_position_calb(Definitions.azimuth_device_id, out positionCalb, ref calibration);
                 if (res != ximc.Result.ok)
                     throw new Exception("Unable to get positional settings");
 
@@ -554,7 +554,7 @@ namespace _800RnB_Application
                     Position = positionCalb.Position - Conversions.ConvertLengthDegToPositioner(Definitions.azimuth_last_offset)
                 };
 
-                res = ximc.API.set_position_calb(Definitions.azimuth_device_id, ref _setPositionCalb, ref engineMicro2);
+                res = ximc.API.set_position_calb(Definitions.azimuth_device_id, ref _setPositionCalb, ref calibration);
                 if (res != ximc.Result.ok)
                     throw new Exception("Unable to set positional settings setting ");
 
@@ -705,39 +705,39 @@ namespace _800RnB_Application
 
         private void btnSummary_Click(object sender, EventArgs e)
         {
-            ximc.controller_name_t namea = new ximc.controller_name_t();
-            ximc.controller_name_t nameb = new ximc.controller_name_t();
-            ximc.home_settings_t home_settingsa = new ximc.home_settings_t();
-            ximc.home_settings_t home_settingsb = new ximc.home_settings_t();
+            ximc.controller_name_t name_azimuth = new ximc.controller_name_t();
+            ximc.controller_name_t name_elevation = new ximc.controller_name_t();
+            ximc.home_settings_t home_settings_azimuth = new ximc.home_settings_t();
+            ximc.home_settings_t home_settings_elevation = new ximc.home_settings_t();
 
             try
             {
-                res = ximc.API.get_controller_name(Definitions.azimuth_device_id, out namea);
+                res = ximc.API.get_controller_name(Definitions.azimuth_device_id, out name_azimuth);
                 if (res != ximc.Result.ok)
                     throw new Exception("Unable to retrieve axis name");
 
-                res = ximc.API.get_controller_name(Definitions.elevation_device_id, out nameb);
+                res = ximc.API.get_controller_name(Definitions.elevation_device_id, out name_elevation);
                 if (res != ximc.Result.ok)
                     throw new Exception("Unable to retrieve axis name");
 
-                res = ximc.API.get_home_settings(Definitions.azimuth_device_id, ref home_settingsa);
+                res = ximc.API.get_home_settings(Definitions.azimuth_device_id, ref home_settings_azimuth);
                 if (res != ximc.Result.ok)
                     throw new Exception("Unable to get azimuth home parameter");
 
-                res = ximc.API.get_home_settings(Definitions.elevation_device_id, ref home_settingsb);
+                res = ximc.API.get_home_settings(Definitions.elevation_device_id, ref home_settings_elevation);
                 if (res != ximc.Result.ok)
                     throw new Exception("Unable to retrieve home setting for outer axis");
 
                 // HomeDelta is stored in steps and is converted back to degrees, shown with three
                 // decimals.
-                string aziStandoff = Conversions.ConvertPositionerLengthToDeg(home_settingsa.HomeDelta).ToString("F3", Invariant);
-                string eleStandoff = Conversions.ConvertPositionerLengthToDeg(home_settingsb.HomeDelta).ToString("F3", Invariant);
-                string temp = "\tOuter Axis\t\t\t:\t" + nameb.ControllerName +
-                    "\n\tInner Axis\t\t\t:\t" + namea.ControllerName +
+                string aziStandoff = Conversions.ConvertPositionerLengthToDeg(home_settings_azimuth.HomeDelta).ToString("F3", Invariant);
+                string eleStandoff = Conversions.ConvertPositionerLengthToDeg(home_settings_elevation.HomeDelta).ToString("F3", Invariant);
+                string summary = "\tOuter Axis\t\t\t:\t" + name_elevation.ControllerName +
+                    "\n\tInner Axis\t\t\t:\t" + name_azimuth.ControllerName +
                     "\n\tElevation stand-off value\t:\t" + eleStandoff +
                     " ° \n\tAzimuth stand-off value\t:\t" + aziStandoff + " ° ";
 
-                MessageBox.Show(temp, "Summary");
+                MessageBox.Show(summary, "Summary");
             }
             catch (Exception ex)
             {

@@ -109,13 +109,13 @@ namespace _800RnB_Application.TCP_IP
                     return;
                 }
 
-                string response = textReceived.Substring(textReceived.Length - 1);
+                string terminator = textReceived.Substring(textReceived.Length - 1);
 
 
                 // Passing the recieved data to scpihandling for processing and get the response
-                string order = ScpiCommandHandling.HandleCommand(textReceived);
+                string reply = ScpiCommandHandling.HandleCommand(textReceived);
                 // Prompt return depends upon the command code received in the packet
-                byte[] data = Encoding.ASCII.GetBytes(order + response);
+                byte[] data = Encoding.ASCII.GetBytes(reply + terminator);
 
                 socket.BeginSend(data, 0, data.Length, SocketFlags.None, new AsyncCallback(SendCallback), socket);
                 socket.BeginReceive(buffer, 0, buffer.Length, SocketFlags.None, result => ReceiveCallback(result, buffer), socket);

@@ -13,11 +13,11 @@ namespace _800RnB_Application._800RnB
         /// <returns>Sucess or Failure notification code</returns>
         public static string Establish()
         {
-            IntPtr probe_flags = IntPtr.Zero;
+            IntPtr device_enumeration = IntPtr.Zero;
             try
             {
-                probe_flags = ximc.API.enumerate_devices(1, "addr=192.168.1.1,172.16.2.3");
-                int count = ximc.API.get_device_count(probe_flags);
+                device_enumeration = ximc.API.enumerate_devices(1, "addr=192.168.1.1,172.16.2.3");
+                int count = ximc.API.get_device_count(device_enumeration);
 
                 if (count == 0) { throw new Exception("Controller not connected"); }
                 if (count == 1) { throw new Exception("Only one motor is detected"); }
@@ -29,7 +29,7 @@ namespace _800RnB_Application._800RnB
 
                 for (int i = 0; i < count; ++i)
                 {
-                    device_names[i] = ximc.API.get_device_name(probe_flags, i);
+                    device_names[i] = ximc.API.get_device_name(device_enumeration, i);
 
                     selected_device_ID[i] = ximc.API.open_device(device_names[i]);
 
@@ -160,7 +160,7 @@ namespace _800RnB_Application._800RnB
             finally
             {
                 // The enumeration is freed on every path once the devices are known.
-                ximc.API.free_enumerate_devices(probe_flags);
+                ximc.API.free_enumerate_devices(device_enumeration);
             }
         }
 

@@ -69,10 +69,10 @@ namespace _800RnB_Application._800RnB
         }
 
 
-        internal static float ConvertPositionerLengthToDeg(int lengthInDegrees)
+        internal static float ConvertPositionerLengthToDeg(int positionerLength)
         {
             double conversionFactor = 2000;
-            return (float)Math.Round(lengthInDegrees / conversionFactor, 3);
+            return (float)Math.Round(positionerLength / conversionFactor, 3);
         }
 
         internal static float ConvertStringToSingle(string stringNumber)

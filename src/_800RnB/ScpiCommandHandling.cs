@@ -270,9 +270,9 @@ namespace _800RnB_Application._800RnB
 
                             // Axis labels follow the model: PTTR reports IN/OUT and other models
                             // report AZI/ELE. SYST:ERR? always uses IN/OUT.
-                            var pAxis0 = Definitions.Positioner.Equals(Definitions.PositionerType.PTTR) ? "IN" : "AZI";
-                            var pAxis1 = Definitions.Positioner.Equals(Definitions.PositionerType.PTTR) ? "OUT" : "ELE";
-                            return pAxis0 + ", " + pos_axis_inner + result_inner + ", " + pAxis1 + ", " + pos_axis_outer + result_outer;
+                            var innerAxisLabel = Definitions.Positioner.Equals(Definitions.PositionerType.PTTR) ? "IN" : "AZI";
+                            var outerAxisLabel = Definitions.Positioner.Equals(Definitions.PositionerType.PTTR) ? "OUT" : "ELE";
+                            return innerAxisLabel + ", " + pos_axis_inner + result_inner + ", " + outerAxisLabel + ", " + pos_axis_outer + result_outer;
 
                         case "ERR?":
                             if (ximc.API.get_status(Definitions.azimuth_device_id, ref inner_axis_status) != ximc.Result.ok)
