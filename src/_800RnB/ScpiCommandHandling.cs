@@ -56,16 +56,11 @@ namespace _800RnB_Application._800RnB
         /// </summary>
         private static void ResetInternalErrorFlags()
         {
-            azimuth_error
-            = false;
-            elevation_error
-            = false;
-            argument_error
-            = false;
-            ele_exe_error
-            = false;
-            azi_exe_error
-            = false;
+            azimuth_error = false;
+            elevation_error = false;
+            argument_error = false;
+            ele_exe_error = false;
+            azi_exe_error = false;
         } // End Function ResetInternalErrorFlags
 
         /// <summary>
@@ -89,16 +84,14 @@ namespace _800RnB_Application._800RnB
 
                 // Keeps only the first line and stops at any NUL terminator, then uppercases it,
                 // so all matching below is case-insensitive.
-                data
-                = data.Split(new char[] { '\n', '\0' })[0].ToUpper();
+                data = data.Split(new char[] { '\n', '\0' })[0].ToUpper();
                 string[] words = new string[5];
                 char[] delimiterChars = new char[] { ' ', ':' };
 
                 // Splits on both space and colon, so "CONT:IN:SPE 10" becomes CONT, IN, SPE, 10. A
                 // shorter command gives fewer words, and indexing words[1] or words[2] on it
                 // throws, which the catch turns into "0".
-                words
-                = data.Split(delimiterChars);
+                words = data.Split(delimiterChars);
                 //Get the setting value
                 if (words.Length == 4)
                 {
@@ -106,13 +99,11 @@ namespace _800RnB_Application._800RnB
                     // only returns an unsupported message.
                     if (words[2] != "OFFS")
                     {
-                        setting_value
-                        = (int)Math.Round(Conversions.ConvertStringToSingle(words[3]), 3);
+                        setting_value = (int)Math.Round(Conversions.ConvertStringToSingle(words[3]), 3);
                     }
                     else
                     {
-                        tmp_float
-                        = Conversions.ConvertStringToSingle(words[3]);
+                        tmp_float = Conversions.ConvertStringToSingle(words[3]);
                     }
                 }
                 // Matches only when words[3] is TARG, meaning a fourth delimited token, as in
@@ -122,8 +113,7 @@ namespace _800RnB_Application._800RnB
                 {
                     if (words[3] == "TARG")
                     {
-                        pos
-                        = Conversions.ConvertLengthDegToPositioner(words[4]);
+                        pos = Conversions.ConvertLengthDegToPositioner(words[4]);
                         // Picks the axis by substring over the whole line. "IN" is tested before
                         // "ELEV" and "OUT" and also matches inside other tokens, so any text
                         // containing IN routes to azimuth.
@@ -134,14 +124,12 @@ namespace _800RnB_Application._800RnB
                             // of both ends.
                             if (pos < Conversions.ConvertLengthDegToPositioner(Definitions.PositionerLimits.aziPosBorder + Definitions.azimuth_last_offset) && pos > Conversions.ConvertLengthDegToPositioner(Definitions.PositionerLimits.aziNegBorder + Definitions.azimuth_last_offset))
                             {
-                                azimuthTarget
-                                = pos;
+                                azimuthTarget = pos;
                                 return "1";
                             }
                             else
                             {
-                                azimuth_error
-                                = true;
+                                azimuth_error = true;
                                 return "0";
                             }
                         }
@@ -149,21 +137,18 @@ namespace _800RnB_Application._800RnB
                         {
                             if (pos < Conversions.ConvertLengthDegToPositioner(Definitions.PositionerLimits.elePosBorder + Definitions.elevation_last_offset) && pos > Conversions.ConvertLengthDegToPositioner(Definitions.PositionerLimits.eleNegBorder + Definitions.elevation_last_offset))
                             {
-                                elevationTarget
-                                = pos;
+                                elevationTarget = pos;
                                 return "1";
                             }
                             else
                             {
-                                elevation_error
-                                = true;
+                                elevation_error = true;
                                 return "0";
                             }
                         }
                         else
                         {
-                            argument_error
-                            = true;
+                            argument_error = true;
                             return "0";
                         }
                     }
@@ -181,28 +166,22 @@ namespace _800RnB_Application._800RnB
                     {
                         case Definitions.PositionerType.PTTR:
                             {
-                                material_number
-                                = Definitions.MaterialNumberPttr;
-                                positioner_device
-                                = Definitions.PttrPositionerName;
+                                material_number = Definitions.MaterialNumberPttr;
+                                positioner_device = Definitions.PttrPositionerName;
                                 break;
                             }
 
                         case Definitions.PositionerType.P3DB:
                             {
-                                material_number
-                                = Definitions.MaterialNumberP3db;
-                                positioner_device
-                                = Definitions.P3dbPositionerName;
+                                material_number = Definitions.MaterialNumberP3db;
+                                positioner_device = Definitions.P3dbPositionerName;
                                 break;
                             }
 
                         case Definitions.PositionerType.P3DR:
                             {
-                                material_number
-                                = Definitions.MaterialNumberP3dr;
-                                positioner_device
-                                = Definitions.P3drPositionerName;
+                                material_number = Definitions.MaterialNumberP3dr;
+                                positioner_device = Definitions.P3drPositionerName;
                                 break;
                             }
 
@@ -210,10 +189,8 @@ namespace _800RnB_Application._800RnB
                         // material number and a generic name.
                         default:
                             {
-                                material_number
-                                = "xxxx.xxxx.xx";
-                                positioner_device
-                                    = "Positioner";
+                                material_number = "xxxx.xxxx.xx";
+                                positioner_device = "Positioner";
                                 break;
                             }
                     }
@@ -288,8 +265,7 @@ namespace _800RnB_Application._800RnB
                             else if (azimuth_error)
                             {
                                 result_inner = "-997";
-                                azimuth_error
-                                    = false;
+                                azimuth_error = false;
                             }
                             else if (argument_error)
                             {
@@ -310,14 +286,12 @@ namespace _800RnB_Application._800RnB
                             else if (elevation_error)
                             {
                                 result_outer = "-997";
-                                elevation_error
-                                = false;
+                                elevation_error = false;
                             }
                             else if (argument_error)
                             {
                                 result_outer = "-998";
-                                argument_error
-                                 = false;
+                                argument_error = false;
                             }
                             else
                             {
@@ -336,8 +310,7 @@ namespace _800RnB_Application._800RnB
                             {
                                 throw new Exception("Inner axis unable to get move setting ");
                             }
-                            move_settings_outer
-                            = new ximc.move_settings_t();
+                            move_settings_outer = new ximc.move_settings_t();
                             move_settings_outer.Speed = Conversions.ConvertVelocityDegPerSecToPositioner(Definitions.PositionerLimits.ele_PRES_Velo);
                             move_settings_outer.Accel = Conversions.ConvertAccelerationDegPerSec2ToPositioner(Definitions.PositionerLimits.ele_PRES_Acce);
                             move_settings_outer.Decel = Conversions.ConvertAccelerationDegPerSec2ToPositioner(Definitions.PositionerLimits.ele_PRES_Dece);
@@ -356,16 +329,14 @@ namespace _800RnB_Application._800RnB
                         {
                             if (ximc.API.get_status(Definitions.azimuth_device_id, ref inner_axis_status) != ximc.Result.ok)
                                 throw new Exception("Q Inner Axis status update ");
-                            result_inner
-                            = inner_axis_status.MvCmdSts == 129 ? "1" : "0";
+                            result_inner = inner_axis_status.MvCmdSts == 129 ? "1" : "0";
                             return result_inner;
                         }
                         else if (words[2] == "POS?")
                         {
                             if (ximc.API.get_status(Definitions.azimuth_device_id, ref inner_axis_status) != ximc.Result.ok)
                                 throw new Exception("Q Inner Axis: status update ");
-                            pos_axis_inner
-                            = string.Format("{0:0.00}", Conversions.ConvertPositionerLengthToDeg(inner_axis_status.CurPosition));
+                            pos_axis_inner = string.Format("{0:0.00}", Conversions.ConvertPositionerLengthToDeg(inner_axis_status.CurPosition));
                             return pos_axis_inner;
                         }
                     }
@@ -376,16 +347,14 @@ namespace _800RnB_Application._800RnB
                             if (ximc.API.get_status(Definitions.elevation_device_id, ref outer_axis_status) != ximc.Result.ok)
                                 throw new Exception("Q Outer Axis status update ");
 
-                            result_outer
-                            = outer_axis_status.MvCmdSts == 129 ? "1" : "0";
+                            result_outer = outer_axis_status.MvCmdSts == 129 ? "1" : "0";
                             return result_outer;
                         }
                         else if (words[2] == "POS?")
                         {
                             if (ximc.API.get_status(Definitions.elevation_device_id, ref outer_axis_status) != ximc.Result.ok)
                                 throw new Exception("Q Outer Axis:status update ");
-                            pos_axis_outer
-                            = string.Format("{0:0.00}", Conversions.ConvertPositionerLengthToDeg(outer_axis_status.CurPosition));
+                            pos_axis_outer = string.Format("{0:0.00}", Conversions.ConvertPositionerLengthToDeg(outer_axis_status.CurPosition));
                             return pos_axis_outer;
                         }
                     }
@@ -423,8 +392,7 @@ namespace _800RnB_Application._800RnB
                             }
                             else
                             {
-                                azimuthTarget
-                                = 0;
+                                azimuthTarget = 0;
                                 return "1";
                             }
                         }
@@ -441,8 +409,7 @@ namespace _800RnB_Application._800RnB
                                 // every other field.
                                 if (ximc.API.get_move_settings(Definitions.azimuth_device_id, ref move_settings_inner2) != ximc.Result.ok)
                                     throw new Exception("Unable to get inner axis move setting for device ");
-                                move_settings_inner3
-                                = new ximc.move_settings_t();
+                                move_settings_inner3 = new ximc.move_settings_t();
                                 move_settings_inner3.Speed = Conversions.ConvertVelocityDegPerSecToPositioner(vel);
                                 move_settings_inner3.Accel = move_settings_inner2.Accel;
                                 move_settings_inner3.Decel = move_settings_inner2.Decel;
@@ -453,8 +420,7 @@ namespace _800RnB_Application._800RnB
                             }
                             else
                             {
-                                azimuth_error
-                                = true;
+                                azimuth_error = true;
                                 return "0";
                             }
                         }
@@ -462,15 +428,13 @@ namespace _800RnB_Application._800RnB
                         {
                             var acc = Conversions.ConvertStringToSingle(words[3]);
                             // The upper bound is the max acceleration, and the result is floored
-                            // at the minimum. With PTTR, 0.1 is rejected by acc > 0? No, 0.1
-                            // passes and is raised to 0.2 deg/s².
+                            // at the minimum. With PTTR, 0.1 passes and is raised to 0.2 deg/s².
                             if (acc <= Definitions.PositionerLimits.azi_Maxi_Acce && acc > 0)
                             {
                                 if (ximc.API.get_move_settings(Definitions.azimuth_device_id, ref move_settings_inner) != ximc.Result.ok)
                                     throw new Exception("Unable to get inner axis move setting for device ");
 
-                                move_settings_inner3
-                                = new ximc.move_settings_t();
+                                move_settings_inner3 = new ximc.move_settings_t();
                                 move_settings_inner3.Speed = move_settings_inner.Speed;
                                 move_settings_inner3.Accel = Conversions.ConvertAccelerationDegPerSec2ToPositioner(Math.Max(acc, Definitions.PositionerLimits.azi_Min_Acce));
                                 move_settings_inner3.Decel = Conversions.ConvertAccelerationDegPerSec2ToPositioner(Math.Max(acc, Definitions.PositionerLimits.azi_Min_Dece));
@@ -481,8 +445,7 @@ namespace _800RnB_Application._800RnB
                             }
                             else
                             {
-                                azimuth_error
-                                = true;
+                                azimuth_error = true;
                                 return "0";
                             }
                         }
@@ -536,8 +499,7 @@ namespace _800RnB_Application._800RnB
                             if (ximc.API.command_move(Definitions.elevation_device_id, elevationTarget, 0) != ximc.Result.ok)
                                 throw new Exception("Unable to move outer axis ");
                             else
-                                elevationTarget
-                                = 0;
+                                elevationTarget = 0;
                             return "1";
                         }
                         else if (words[2] == "SPE")
@@ -560,8 +522,7 @@ namespace _800RnB_Application._800RnB
                             }
                             else
                             {
-                                elevation_error
-                                = true;
+                                elevation_error = true;
                                 return "0";
                             }
                         }
@@ -585,8 +546,7 @@ namespace _800RnB_Application._800RnB
                             }
                             else
                             {
-                                elevation_error
-                                = true;
+                                elevation_error = true;
                                 return "0";
                             }
                         }
