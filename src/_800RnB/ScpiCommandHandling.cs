@@ -71,7 +71,7 @@ namespace _800RnB_Application._800RnB
         {
             ximc.status_t inner_axis_status = default, outer_axis_status = default;
             ximc.controller_name_t controller_name = default;
-            ximc.move_settings_t move_settings_inner = default, move_settings_inner1 = default, move_settings_inner2 = default, move_settings_inner3 = default, move_settings_outer = default, move_settings_outer1 = default, move_settings_outer2 = default, move_settings_outer3 = default;
+            ximc.move_settings_t move_settings_inner = default, new_move_settings_inner = default, move_settings_outer = default;
             string result_inner = "", result_outer = "", pos_axis_inner, pos_axis_outer;
 
             // Forces the invariant culture for number formatting on this thread, so a value like
@@ -300,13 +300,11 @@ namespace _800RnB_Application._800RnB
                             return "IN " + result_inner + ", OUT " + result_outer;
 
                         // Loads the preset speed, acceleration and deceleration onto both axes.
-                        // The azimuth settings go into the variable named outer3, but they are
-                        // sent to the azimuth device.
                         case "PRES":
-                            move_settings_outer3.Speed = Conversions.ConvertVelocityDegPerSecToPositioner(Definitions.PositionerLimits.azi_PRES_Velo);
-                            move_settings_outer3.Accel = Conversions.ConvertAccelerationDegPerSec2ToPositioner(Definitions.PositionerLimits.azi_PRES_Acce);
-                            move_settings_outer3.Decel = Conversions.ConvertAccelerationDegPerSec2ToPositioner(Definitions.PositionerLimits.azi_PRES_Dece);
-                            if (ximc.API.set_move_settings(Definitions.azimuth_device_id, ref move_settings_outer3) != ximc.Result.ok)
+                            move_settings_inner.Speed = Conversions.ConvertVelocityDegPerSecToPositioner(Definitions.PositionerLimits.azi_PRES_Velo);
+                            move_settings_inner.Accel = Conversions.ConvertAccelerationDegPerSec2ToPositioner(Definitions.PositionerLimits.azi_PRES_Acce);
+                            move_settings_inner.Decel = Conversions.ConvertAccelerationDegPerSec2ToPositioner(Definitions.PositionerLimits.azi_PRES_Dece);
+                            if (ximc.API.set_move_settings(Definitions.azimuth_device_id, ref move_settings_inner) != ximc.Result.ok)
                             {
                                 throw new Exception("Inner axis unable to get move setting ");
                             }
@@ -378,9 +376,9 @@ namespace _800RnB_Application._800RnB
                         }
                         else if (words[2] == "ACC?")
                         {
-                            if (ximc.API.get_move_settings(Definitions.azimuth_device_id, ref move_settings_inner1) != ximc.Result.ok)
+                            if (ximc.API.get_move_settings(Definitions.azimuth_device_id, ref move_settings_inner) != ximc.Result.ok)
                                 throw new Exception("Q unable to get inner axis move setting ");
-                            return Conversions.ConvertPositionerAccelerationToDegPerSec2(move_settings_inner1.Accel).ToString("F2", InvCulture);
+                            return Conversions.ConvertPositionerAccelerationToDegPerSec2(move_settings_inner.Accel).ToString("F2", InvCulture);
                         }
                         else if (words[2] == "STAR")
                         {
@@ -407,13 +405,13 @@ namespace _800RnB_Application._800RnB
                                 // Reads the current settings first so that acceleration and
                                 // deceleration are kept. The fresh struct would otherwise zero
                                 // every other field.
-                                if (ximc.API.get_move_settings(Definitions.azimuth_device_id, ref move_settings_inner2) != ximc.Result.ok)
+                                if (ximc.API.get_move_settings(Definitions.azimuth_device_id, ref move_settings_inner) != ximc.Result.ok)
                                     throw new Exception("Unable to get inner axis move setting for device ");
-                                move_settings_inner3 = new ximc.move_settings_t();
-                                move_settings_inner3.Speed = Conversions.ConvertVelocityDegPerSecToPositioner(vel);
-                                move_settings_inner3.Accel = move_settings_inner2.Accel;
-                                move_settings_inner3.Decel = move_settings_inner2.Decel;
-                                if (ximc.API.set_move_settings(Definitions.azimuth_device_id, ref move_settings_inner3) != ximc.Result.ok)
+                                new_move_settings_inner = new ximc.move_settings_t();
+                                new_move_settings_inner.Speed = Conversions.ConvertVelocityDegPerSecToPositioner(vel);
+                                new_move_settings_inner.Accel = move_settings_inner.Accel;
+                                new_move_settings_inner.Decel = move_settings_inner.Decel;
+                                if (ximc.API.set_move_settings(Definitions.azimuth_device_id, ref new_move_settings_inner) != ximc.Result.ok)
                                     throw new Exception("Unable to set inner axis move settings ");
 
                                 return "1";
@@ -434,11 +432,11 @@ namespace _800RnB_Application._800RnB
                                 if (ximc.API.get_move_settings(Definitions.azimuth_device_id, ref move_settings_inner) != ximc.Result.ok)
                                     throw new Exception("Unable to get inner axis move setting for device ");
 
-                                move_settings_inner3 = new ximc.move_settings_t();
-                                move_settings_inner3.Speed = move_settings_inner.Speed;
-                                move_settings_inner3.Accel = Conversions.ConvertAccelerationDegPerSec2ToPositioner(Math.Max(acc, Definitions.PositionerLimits.azi_Min_Acce));
-                                move_settings_inner3.Decel = Conversions.ConvertAccelerationDegPerSec2ToPositioner(Math.Max(acc, Definitions.PositionerLimits.azi_Min_Dece));
-                                if (ximc.API.set_move_settings(Definitions.azimuth_device_id, ref move_settings_inner3) != ximc.Result.ok)
+                                new_move_settings_inner = new ximc.move_settings_t();
+                                new_move_settings_inner.Speed = move_settings_inner.Speed;
+                                new_move_settings_inner.Accel = Conversions.ConvertAccelerationDegPerSec2ToPositioner(Math.Max(acc, Definitions.PositionerLimits.azi_Min_Acce));
+                                new_move_settings_inner.Decel = Conversions.ConvertAccelerationDegPerSec2ToPositioner(Math.Max(acc, Definitions.PositionerLimits.azi_Min_Dece));
+                                if (ximc.API.set_move_settings(Definitions.azimuth_device_id, ref new_move_settings_inner) != ximc.Result.ok)
                                     throw new Exception("Unable to set inner axis move setting for ");
 
                                 return "1";
@@ -481,17 +479,17 @@ namespace _800RnB_Application._800RnB
                         }
                         else if (words[2] == "SPE?")
                         {
-                            if (ximc.API.get_move_settings(Definitions.elevation_device_id, ref move_settings_outer1) != ximc.Result.ok)
+                            if (ximc.API.get_move_settings(Definitions.elevation_device_id, ref move_settings_outer) != ximc.Result.ok)
                                 throw new Exception("Q unable to set outer axis move setting ");
 
-                            return Conversions.ConvertPositionerVelocityToDegPerSec(move_settings_outer1.Speed).ToString("F2", InvCulture);
+                            return Conversions.ConvertPositionerVelocityToDegPerSec(move_settings_outer.Speed).ToString("F2", InvCulture);
                         }
                         else if (words[2] == "ACC?")
                         {
-                            if (ximc.API.get_move_settings(Definitions.elevation_device_id, ref move_settings_outer2) != ximc.Result.ok)
+                            if (ximc.API.get_move_settings(Definitions.elevation_device_id, ref move_settings_outer) != ximc.Result.ok)
                                 throw new Exception("Q unable to get outer axis move setting ");
 
-                            return Conversions.ConvertPositionerAccelerationToDegPerSec2(move_settings_outer2.Accel).ToString("F2", InvCulture);
+                            return Conversions.ConvertPositionerAccelerationToDegPerSec2(move_settings_outer.Accel).ToString("F2", InvCulture);
                         }
                         else if (words[2] == "STAR")
                         {
@@ -507,14 +505,14 @@ namespace _800RnB_Application._800RnB
                             var vel = Conversions.ConvertStringToSingle(words[3]);
                             if (vel <= Definitions.PositionerLimits.ele_Maxi_Velo && vel > 0)
                             {
-                                if (ximc.API.get_move_settings(Definitions.elevation_device_id, ref move_settings_outer1) != ximc.Result.ok)
+                                if (ximc.API.get_move_settings(Definitions.elevation_device_id, ref move_settings_outer) != ximc.Result.ok)
                                     throw new Exception("Unable to get outer axis move setting for device ");
 
                                 ximc.move_settings_t new_move_settings_outer;
                                 new_move_settings_outer = new ximc.move_settings_t();
                                 new_move_settings_outer.Speed = Conversions.ConvertVelocityDegPerSecToPositioner(vel);
-                                new_move_settings_outer.Accel = move_settings_outer1.Accel;
-                                new_move_settings_outer.Decel = move_settings_outer1.Decel;
+                                new_move_settings_outer.Accel = move_settings_outer.Accel;
+                                new_move_settings_outer.Decel = move_settings_outer.Decel;
                                 if (ximc.API.set_move_settings(Definitions.elevation_device_id, ref new_move_settings_outer) != ximc.Result.ok)
                                     throw new Exception("Unable to set outer axis move settings ");
 
@@ -531,15 +529,15 @@ namespace _800RnB_Application._800RnB
                             var acc = Conversions.ConvertStringToSingle(words[3]);
                             if (acc <= Definitions.PositionerLimits.ele_Maxi_Acce && acc > 0)
                             {
-                                if (ximc.API.get_move_settings(Definitions.elevation_device_id, ref move_settings_outer2) != ximc.Result.ok)
+                                if (ximc.API.get_move_settings(Definitions.elevation_device_id, ref move_settings_outer) != ximc.Result.ok)
                                     throw new Exception("Unable to get outer axis move setting for device ");
 
-                                ximc.move_settings_t new_move_settings_outer1;
-                                new_move_settings_outer1 = new ximc.move_settings_t();
-                                new_move_settings_outer1.Speed = move_settings_outer2.Speed;
-                                new_move_settings_outer1.Accel = Conversions.ConvertAccelerationDegPerSec2ToPositioner(Math.Max(Definitions.PositionerLimits.ele_Min_Acce, acc));
-                                new_move_settings_outer1.Decel = Conversions.ConvertAccelerationDegPerSec2ToPositioner(Math.Max(Definitions.PositionerLimits.ele_Min_Dece, acc));
-                                if (ximc.API.set_move_settings(Definitions.elevation_device_id, ref new_move_settings_outer1) != ximc.Result.ok)
+                                ximc.move_settings_t new_move_settings_outer;
+                                new_move_settings_outer = new ximc.move_settings_t();
+                                new_move_settings_outer.Speed = move_settings_outer.Speed;
+                                new_move_settings_outer.Accel = Conversions.ConvertAccelerationDegPerSec2ToPositioner(Math.Max(Definitions.PositionerLimits.ele_Min_Acce, acc));
+                                new_move_settings_outer.Decel = Conversions.ConvertAccelerationDegPerSec2ToPositioner(Math.Max(Definitions.PositionerLimits.ele_Min_Dece, acc));
+                                if (ximc.API.set_move_settings(Definitions.elevation_device_id, ref new_move_settings_outer) != ximc.Result.ok)
                                     throw new Exception("Unable to set outer axis move setting for ");
 
                                 return "1";
